@@ -142,4 +142,73 @@ namespace jalbevio{
         }
         
     }
+
+    public class Admin{
+        commonUtil cu = new commonUtil();
+        private string _seq = "0";
+        private string _id = "";
+        private string _pwd = "";
+        private string _name = "";
+        private string _hp = "";
+        private string _mac = "";
+        private string _ip = "";
+        private string _allow = "Y";
+        private string _level = "99";
+        private string _use = "Y";
+        private string _emp_no = "";
+        private string _scope = "";
+    
+        public Admin(){}
+        public Admin(DataRow r) {
+            if ( r == null ) return;
+            _seq = cu.nls(r[0],"0");
+            _id = cu.nlb(r[1]);
+            _pwd = cu.nlb(r[2]);
+            _name = cu.nlb(r[3]);
+            _hp = cu.nlb(r[4]);
+            _mac = cu.nlb(r[5]);
+            _ip = cu.nlb(r[6]);
+            _allow = cu.nlb(r[7]);
+            _level = cu.nlb(r[8]);
+            _use = cu.nlb(r[11]);
+            _emp_no = cu.nlb(r[12]);
+            _scope = cu.nlb(r[14]);
+        }
+        public string seq {
+            get { return _seq; }
+        }
+        public string id {
+            get { return _id; }
+        }
+        public string pwd {
+            get { return _pwd; }
+        }
+        public string name {
+            get { return _name; }
+        }
+        public string hp {
+            get { return _hp; }
+        }
+        public string mac {
+            get { return _mac; }
+        }
+        public string ip {
+            get { return _ip; }
+        }
+        public string allow {
+            get { return _allow; }
+        }
+        public string level {
+            get { return _level; }
+        }
+        public string use {
+            get { return _use; }
+        }
+        public string emp_no {
+            get { return _emp_no; }
+        }
+        public string scope {
+            get { return _scope; }
+        }
+    }
 }

@@ -1,0 +1,5 @@
+namespace JALBEVIO {
+    internal static class RND_Renamed {
+        public static short rc;
+    }
+}
