@@ -74,6 +74,8 @@ namespace jalbevio {
                 return;
             }
 
+            if (new frmLogin(com).ShowDialog() != DialogResult.OK) return;
+
             Application.Run(new frmJalbevio(com));
         }
 

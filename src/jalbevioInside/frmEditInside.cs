@@ -84,7 +84,7 @@ namespace jalbevio {
 
             bindCombo();
 
-            if(!seq.Equals("")) {
+            if(!seq.Equals("") && !seq.Equals("0")) {
                 plc_collist cl = com.selectZenvitecColList("SEQ", seq);
 
                 txtSeq.Text = cl.seq;

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace jalbevio.Tests {
+    // 폼의 비공개 컨트롤/처리기에 접근하고, 처리 중 뜨는 메시지박스를 닫는 도우미
+    public static class Ui {
+        const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T get<T>(object o, string name) {
+            return (T)o.GetType().GetField(name, all).GetValue(o);
+        }
+
+        public static object call(object o, string method, params object[] args) {
+            Type t = o.GetType();
+            while (t.GetMethod(method, all) == null) t = t.BaseType;
+            return t.GetMethod(method, all).Invoke(o, args);
+        }
+
+        // action 중 뜨는 메시지박스마다 answer 로 답하고 그 제목들을 돌려줌
+        public static List<string> answering(DialogResult answer, Action action) {
+            List<string> captions = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) => {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast())) {
+                    if (f.GetType().Name == "MessageBoxForm") {
+                        captions.Add(f.Text);
+                        f.DialogResult = answer;
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return captions;
+        }
+
+        static IEnumerable<Form> Cast(this FormCollection forms) {
+            foreach (Form f in forms) yield return f;
+        }
+    }
+}
