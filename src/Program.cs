@@ -107,6 +107,10 @@ namespace jalbevio {
             common com = new common();
             if (!com.db.connEnabled) return null;
 
+            // 새 MySQL 데이터베이스 : 기본 테이블 생성
+            if (dbKind.Equals("MYSQL") && !com.db.getScalarResult("SHOW TABLES LIKE '" + tbl["ADMIN"] + "'").ToLower().Equals(tbl["ADMIN"]))
+                com.db.createBaseTable();
+
             com.db.checkTables();
             com.db.getCodeOptions();
             return com;

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Odbc;
 using System.IO;
 using jalbevio;
 using Xunit;
@@ -30,6 +31,37 @@ namespace jalbevio.Tests {
 
         public static common start() {
             return start(newFolder());
+        }
+
+        // MariaDB (ODBC) : 새 빈 데이터베이스를 만들고 그 위에서 프로그램의 시작 경로를 실행
+        public static string mysqlUser = Environment.GetEnvironmentVariable("JALBEVIO_DB_USER") ?? "zenvitec";
+        public static string mysqlPwd = Environment.GetEnvironmentVariable("JALBEVIO_DB_PWD") ?? "zenvitec";
+
+        public static void mysql(string sql) {
+            using (OdbcConnection conn = new OdbcConnection("Driver={MariaDB Unicode};server=localhost;user=" + mysqlUser + ";pwd=" + mysqlPwd + ";")) {
+                conn.Open();
+                new OdbcCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+
+        public static common startMysql() {
+            string name = "jalbevio_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            mysql("CREATE DATABASE `" + name + "`");
+            Program.dbKind = "MYSQL";
+            Program.Driver = "{MariaDB Unicode}";
+            Program.Server = "localhost";
+            Program.Port = "3306";
+            Program.Database = name;
+            Program.User = mysqlUser;
+            Program.Pwd = mysqlPwd;
+            Program.dbPath = "/usr/bin";
+            Program.cur_path = newFolder();
+            Program.dataPath = Path.Combine(Program.cur_path, "data");
+            Program.useDcu = true;
+            Program.isRemote = false;
+            Program.userid = "admin";
+            Program.option.Clear();
+            return Program.start();
         }
     }
 }

@@ -18,8 +18,12 @@ namespace jalbevio.Tests {
             return t.GetMethod(method, all).Invoke(o, args);
         }
 
-        // action 중 뜨는 메시지박스마다 answer 로 답하고 그 제목들을 돌려줌
+        // action 중 뜨는 메시지박스마다 answer 로 답하고 그 제목들을 돌려줌; 파일 대화상자에는 fileName 을 넣음
         public static List<string> answering(DialogResult answer, Action action) {
+            return answering(answer, null, action);
+        }
+
+        public static List<string> answering(DialogResult answer, string fileName, Action action) {
             List<string> captions = new List<string>();
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -29,6 +33,10 @@ namespace jalbevio.Tests {
                         captions.Add(f.Text);
                         f.DialogResult = answer;
                         f.Close();
+                    } else if (f.GetType().Name == "DialogForm" && fileName != null) {
+                        foreach (Control c in f.Controls)
+                            if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = fileName;
+                        ((Button)f.AcceptButton).PerformClick();
                     }
                 }
             };
