@@ -55,6 +55,7 @@ namespace jalbevio
             this.btnStop.Text = "중지";
             this.btnStop.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnStop.UseVisualStyleBackColor = true;
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // lblMsg
             // 

@@ -45,6 +45,15 @@ namespace jalbevio.Tests {
             return captions;
         }
 
+        // 조건이 맞을 때까지 메시지 처리 (최대 30초)
+        public static void pumpUntil(Func<bool> done) {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end) {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         static IEnumerable<Form> Cast(this FormCollection forms) {
             foreach (Form f in forms) yield return f;
         }
