@@ -352,7 +352,7 @@ namespace jalbevio
             hash.Add("POWERIMG", lst.powerimg);
             hash.Add("ETCIMG", lst.etcimg);
             hash.Add("POST", lst.post);
-            hash.Add("ADDRESS", lst.address);
+            hash.Add("ADDR", lst.address);
             hash.Add("ROAD", lst.roadAddress);
             hash.Add("BUILDING", lst.building);
 
@@ -462,7 +462,7 @@ namespace jalbevio
             hash.Add("USEYN", lst.useYN);
             hash.Add("JOBID", lst.jobId);
             hash.Add("POST", lst.post);
-            hash.Add("ADDRESS", lst.address);
+            hash.Add("ADDR", lst.address);
             hash.Add("ROAD", lst.roadAddress);
             hash.Add("BUILDING", lst.building);
 
