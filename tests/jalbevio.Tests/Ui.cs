@@ -18,7 +18,7 @@ namespace jalbevio.Tests {
             return t.GetMethod(method, all).Invoke(o, args);
         }
 
-        // action 중 뜨는 메시지박스마다 answer 로 답하고 그 제목들을 돌려줌; 파일 대화상자에는 fileName 을 넣음
+        // action 중 뜨는 메시지박스마다 answer 로 답하고 그 제목과 글을 돌려줌; 파일 대화상자에는 fileName 을 넣음
         public static List<string> answering(DialogResult answer, Action action) {
             return answering(answer, null, action);
         }
@@ -31,6 +31,7 @@ namespace jalbevio.Tests {
                 foreach (Form f in new List<Form>(Application.OpenForms.Cast())) {
                     if (f.GetType().Name == "MessageBoxForm") {
                         captions.Add(f.Text);
+                        captions.Add(get<string>(f, "msgbox_text"));
                         f.DialogResult = answer;
                         f.Close();
                     } else if (f.GetType().Name == "DialogForm" && fileName != null) {
@@ -52,6 +53,12 @@ namespace jalbevio.Tests {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
+        }
+
+        // 콤보박스에서 값(Value)이 value 인 항목 선택
+        public static void select(ComboBox cbo, string value) {
+            for (int i = 0; i < cbo.Items.Count; i++)
+                if (((KeyValuePair<string, string>)cbo.Items[i]).Value == value) cbo.SelectedIndex = i;
         }
 
         static IEnumerable<Form> Cast(this FormCollection forms) {
