@@ -1291,7 +1291,7 @@ namespace jalbevio
                     employ employ;
                     foreach (DataRow r in ds.Tables[0].Rows)
                     {
-                        if (cu.nlz(db.getSelectResult("SELECT COUNT(*) FROM zenvitec_user WHERE USR_MAC='" + r[0] + "' OR USR_HP='" + r[0] + "' OR USR_EMP_NO='" + r[0] + "'")) < 1)
+                        if (cu.nlz(db.getScalarResult("SELECT COUNT(*) FROM zenvitec_user WHERE USR_MAC='" + r[0] + "' OR USR_HP='" + r[0] + "' OR USR_EMP_NO='" + r[0] + "'")) < 1)
                         {
                             dr = db.getScalarRowResult("select AREA, DEPART from zenvitec_collect where PHONENO='" + r[0] + "' limit 1");
                             if (dr != null)
