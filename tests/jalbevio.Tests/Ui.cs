@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -28,7 +29,7 @@ namespace jalbevio.Tests {
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += (s, e) => {
-                foreach (Form f in new List<Form>(Application.OpenForms.Cast())) {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
                     if (f.GetType().Name == "MessageBoxForm") {
                         captions.Add(f.Text);
                         captions.Add(get<string>(f, "msgbox_text"));
@@ -59,10 +60,6 @@ namespace jalbevio.Tests {
         public static void select(ComboBox cbo, string value) {
             for (int i = 0; i < cbo.Items.Count; i++)
                 if (((KeyValuePair<string, string>)cbo.Items[i]).Value == value) cbo.SelectedIndex = i;
-        }
-
-        static IEnumerable<Form> Cast(this FormCollection forms) {
-            foreach (Form f in forms) yield return f;
         }
     }
 }
