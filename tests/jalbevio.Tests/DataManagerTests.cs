@@ -30,6 +30,14 @@ namespace jalbevio.Tests {
             return fm;
         }
 
+        // 창이 열린 뒤 검색 버튼이 창 안에 있고 다른 컨트롤에 가려지지 않아야 함
+        static void searchButtonClickable(Form f) {
+            Button b = Ui.get<Button>(f, "btnSearch");
+            Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(b.RectangleToScreen(b.ClientRectangle))));
+            foreach (Control c in b.Parent.Controls)
+                Assert.False(c != b && c.Visible && c.Bounds.IntersectsWith(b.Bounds), c.Name + " 이(가) 검색 버튼을 가림");
+        }
+
         static List<string> edit(Form f, string key, string text) {
             Ui.select(Ui.get<ComboBox>(f, "cboEditKey1"), key);
             Ui.get<TextBox>(f, "txtEditText1").Text = text;
@@ -45,6 +53,7 @@ namespace jalbevio.Tests {
             frmJalbevio fm = mainWindow(com);
             fm.btnDataManager.PerformClick();
             frmDataManager f = fm.fmDataManager;
+            searchButtonClickable(f);
             Assert.Equal(3, Ui.get<DataGridView>(f, "dgv").Rows.Count);
 
             Ui.select(Ui.get<ComboBox>(f, "cboKind"), "현장");
@@ -97,6 +106,7 @@ namespace jalbevio.Tests {
             frmJalbevio fm = mainWindow(com);
             fm.btnDcuDataManager.PerformClick();
             frmDcuDataManager f = fm.fmDcuDataManager;
+            searchButtonClickable(f);
             Assert.Equal(2, Ui.get<DataGridView>(f, "dgv").Rows.Count);
 
             Ui.get<ComboBox>(f, "cboEquip").Text = "TDU";

@@ -504,7 +504,7 @@ namespace jalbevio
             this.Text = "DCU 자료관리";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDataManager_FormClosing);
             this.Load += new System.EventHandler(this.frmDataManager_Load);
-            this.Resize += new System.EventHandler(this.frmDataManager_ResizeEnd);
+            this.ResizeEnd += new System.EventHandler(this.frmDataManager_ResizeEnd);
             this.pnlOption.ResumeLayout(false);
             this.pnlOption.PerformLayout();
             this.pnlEdit.ResumeLayout(false);
