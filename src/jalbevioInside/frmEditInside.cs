@@ -121,15 +121,15 @@ namespace jalbevio {
                 txtMemo2.Text = cl.memo2;
 
                 if(!cl.meterImg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.meterImg + ".jpg"))
-                    pic1.Image = Image.FromFile(Program.dataPath + "\\img\\" + cl.meterImg + ".jpg");
+                    pic1.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.meterImg + ".jpg"));
                 if(!cl.modemImg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.modemImg + ".jpg"))
-                    pic2.Image = Image.FromFile(Program.dataPath + "\\img\\" + cl.modemImg + ".jpg");
+                    pic2.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.modemImg + ".jpg"));
                 if(!cl.powerimg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.powerimg + ".jpg"))
-                    pic3.Image = Image.FromFile(Program.dataPath + "\\img\\" + cl.powerimg + ".jpg");
+                    pic3.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.powerimg + ".jpg"));
                 else if(!cl.cModemNo.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.cModemNo + ".jpg"))
-                    pic3.Image = Image.FromFile(Program.dataPath + "\\img\\" + cl.cModemNo + ".jpg");
+                    pic3.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.cModemNo + ".jpg"));
                 if(!cl.etcimg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.etcimg + ".jpg"))
-                    pic4.Image = Image.FromFile(Program.dataPath + "\\img\\" + cl.etcimg + ".jpg");
+                    pic4.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.etcimg + ".jpg"));
             }
         }
 

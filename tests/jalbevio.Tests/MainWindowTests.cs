@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using jalbevio;
 using Xunit;
@@ -67,12 +70,17 @@ namespace jalbevio.Tests {
         public void EditorSavesRecordIntoDatabaseAndGridAndUnusedLeavesGrid() {
             common com = TestDb.start();
             com.saveZENVITECColList(record("창고", "0", "M1"));
-            com.saveZENVITECColList(record("창고", "0", "M2"));
+            plc_collist withPhoto = record("창고", "0", "M2");
+            withPhoto.meterImg = "M2_P1";
+            com.saveZENVITECColList(withPhoto);
+            Directory.CreateDirectory(Path.Combine(Program.dataPath, "img"));
+            using (Bitmap photo = new Bitmap(8, 8)) photo.Save(Path.Combine(Program.dataPath, "img", "M2_P1.jpg"), ImageFormat.Jpeg);
             frmJalbevio fm = mainWindow(com);
             fm.tabMain.SelectedIndex = 1;
             Ui.call(fm.dgvTab2, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             frmEditInside ed = fm.fmEditJalbevio;
             Assert.NotNull(ed);
+            Assert.NotNull(Ui.get<PictureBox>(ed, "pic1").Image);
             string seq = ed.seq;
             Ui.get<TextBox>(ed, "txtMeterNo").Text = "M1-NEW";
             Ui.get<Button>(ed, "btnSave").PerformClick();
