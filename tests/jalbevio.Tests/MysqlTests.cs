@@ -38,6 +38,18 @@ namespace jalbevio.Tests {
         }
 
         [Fact]
+        public void MainWindowGridListsRecordSavedOnMariaDb() {
+            common com = TestDb.startMysql();
+            com.saveZENVITECColList(record("현장", "M1"));
+            frmJalbevio fm = new frmJalbevio(com);
+            fm.Show();
+            Assert.Equal(1, fm.dgvTab1.Rows.Count);
+            Assert.Equal("M1", fm.dgvTab1.Rows[0].Cells["OMETERNO"].Value);
+            fm.Close();
+            com.db.Close();
+        }
+
+        [Fact]
         public void NewDatabaseHoldsOnlyTheSelectionAndDropRefusesDefaultAndDropsOther() {
             common com = TestDb.startMysql();
             com.saveZENVITECColList(record("현장", "M1"));
