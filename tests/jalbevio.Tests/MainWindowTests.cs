@@ -41,6 +41,7 @@ namespace jalbevio.Tests {
             login.btnLogin.PerformClick();
             Assert.Equal("admin", Program.userid);
             Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("2", com.db.getScalarResult("SELECT COUNT(*) FROM zenvitec_admin_log WHERE ADL_PAGE='login' AND ADL_LOG LIKE 'checkAdmin : admin,%'"));
             login.Close();
             com.db.Close();
         }

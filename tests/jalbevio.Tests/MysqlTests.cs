@@ -33,6 +33,8 @@ namespace jalbevio.Tests {
                 Assert.Equal(t, com.db.getScalarResult("SHOW TABLES LIKE '" + t + "'"));
             Assert.Equal("1111", com.db.getScalarResult("SELECT ADM_PWD FROM zenvitec_admin WHERE ADM_ID='admin'"));
             Assert.Equal("단독형,집합형(기본),집합형(추가)", Program.option["JALBEVIO_HOUSETYPE"]);
+            Assert.True(com.checkAdmin("admin", "1111", "host", "login") > 0);
+            Assert.Equal("1", com.db.getScalarResult("SELECT COUNT(*) FROM zenvitec_admin_log WHERE ADL_PAGE='login' AND ADL_LOG LIKE 'checkAdmin : admin,%'"));
             Assert.True(com.saveZENVITECColList(record("현장", "M1")) > 0);
             com.db.Close();
         }

@@ -326,6 +326,17 @@ namespace jalbevio
                    +  ")");
             }
 
+            rs = Program.dbKind.Equals("SQLITE") ? this.getScalarResult("SELECT name FROM sqlite_master WHERE name = " + "'" + (string)Program.tbl["ADMIN_LOG"] + "'") : getScalarResult("SHOW TABLES LIKE '" + (string)Program.tbl["ADMIN_LOG"] + "'");
+            if (!rs.ToLower().Equals(((string)Program.tbl["ADMIN_LOG"]).ToLower()))
+            {
+                simpleUpdate("CREATE TABLE `" + (string)Program.tbl["ADMIN_LOG"] + "` ("
+                    + (Program.dbKind.Equals("SQLITE") ? "`ADL_SEQ` INTEGER PRIMARY KEY AUTOINCREMENT, " : "`ADL_SEQ` bigint(20) NOT NULL AUTO_INCREMENT, ")
+                    + "`ADL_PAGE` varchar(200) DEFAULT NULL, `ADL_LOG` varchar(2000) DEFAULT NULL, "
+                    + (Program.dbKind.Equals("SQLITE") ? "`ADL_INPUT` TIMESTAMP DEFAULT CURRENT_TIMESTAMP " : "`ADL_INPUT` timestamp NOT NULL DEFAULT current_timestamp() ")
+                    + (Program.dbKind.Equals("SQLITE") ? "" : " ,PRIMARY KEY (`ADL_SEQ`)")
+                    + " )");
+            }
+
             if (!Program.dbKind.Equals("SQLITE"))
             {
                 rs = getScalarResult("SHOW COLUMNS FROM " + Program.tbl["COLLIST"] + " LIKE 'REASON'");
