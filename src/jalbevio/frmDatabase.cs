@@ -18,6 +18,7 @@ namespace jalbevio
         private logWriter lw = new logWriter();
         private int gRowCount = 0;
         private string gWhere = "";
+        private string gWhereAll = ""; // 수집자료, DCU 공통 조건 (데이터베이스 생성시 검색하지 않은 테이블에 적용)
         public frmJalbevio jalbevioForm;
         private IContainer components = null;
         private Panel panel1;
@@ -444,6 +445,7 @@ namespace jalbevio
                 KeyValuePair<string, string> selectCbo = (KeyValuePair<string, string>)cboKind.SelectedItem;
                 rtn = rtn + " AND KIND='" + selectCbo.Value.ToString() + "' ";
             }
+            int kindEnd = rtn.Length;
             
             string chkAdUser = Program.userid.Equals("") ? "" : this.com.getAdminScope(Program.userid);
             if (!chkAdUser.Equals("")) rtn = rtn + " AND AREA = '" + chkAdUser + "' ";
@@ -453,6 +455,7 @@ namespace jalbevio
             {
                 rtn = rtn + " AND " + (Program.dbKind.Equals("SQLITE") ? "SUBSTR(REGDATE,1,8)" : "SUBSTRING(REGDATE, 1, 8)") + " >= '" + txtSdate.Text.Replace("-", "").Trim() + "' AND " + (Program.dbKind.Equals("SQLITE") ? "SUBSTR(REGDATE,1,8)" : "SUBSTRING(REGDATE, 1, 8)") + " <= '" + txtEdate.Text.Replace("-", "").Trim() + "' ";
             }
+            gWhereAll = "1=1" + rtn.Substring(kindEnd);
             if (this.rdoJalbevio.Checked)
             {
                 if (cboHouse.SelectedIndex > 0) rtn = rtn + " AND  HOUSE='" + cboHouse.Text.Trim() + "' ";
@@ -464,6 +467,7 @@ namespace jalbevio
             {
                 if (cboTechType.SelectedIndex > 0) rtn = rtn + " AND  COMMTYPE='" + cboTechType.Text.Trim() + "' ";
             }
+            int typeEnd = rtn.Length;
 
             if (cboDepart.SelectedIndex > 0)
             {
@@ -475,6 +479,7 @@ namespace jalbevio
                 KeyValuePair<string, string> selectCbo = (KeyValuePair<string, string>)cboArea.SelectedItem;
                 rtn = rtn + (rtn.Equals("") ? "" : " AND ") + " AREA = '" + selectCbo.Value + "' ";
             }
+            gWhereAll += rtn.Substring(typeEnd);
 
             //추가 검색조건
             foreach (Control con in pnlOption.Controls)
@@ -613,7 +618,7 @@ namespace jalbevio
                     }
                     if (db.copyTableScheme((string)Program.tbl["COLLIST"], tdb, ""))
                     {
-                        db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["COLLIST"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["COLLIST"] + "` where " + gWhere);
+                        db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["COLLIST"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["COLLIST"] + "` where " + (rdoJalbevio.Checked ? gWhere : gWhereAll));
                     }
                     else
                     {
@@ -621,7 +626,7 @@ namespace jalbevio
                     }
                     if (db.copyTableScheme("zenvitec_dcu", tdb, ""))
                     {
-                        db.simpleUpdate("insert into `" + tdb + "`.`zenvitec_dcu` select * from `" + Program.Database + "`.`zenvitec_dcu` where " + gWhere);
+                        db.simpleUpdate("insert into `" + tdb + "`.`zenvitec_dcu` select * from `" + Program.Database + "`.`zenvitec_dcu` where " + (rdoJalbevio.Checked ? gWhereAll : gWhere));
                     }
                     else
                     {
@@ -693,7 +698,7 @@ namespace jalbevio
                         dr.Close();
                         if (sresult.Equals(tdb + "_collist_temp"))
                         {
-                            cmd = new SQLiteCommand("insert into `" + tdb + "_collist_temp` select * from `" + Program.tbl["COLLIST"] + "` where " + gWhere, dbConnection);
+                            cmd = new SQLiteCommand("insert into `" + tdb + "_collist_temp` select * from `" + Program.tbl["COLLIST"] + "` where " + (rdoJalbevio.Checked ? gWhere : gWhereAll), dbConnection);
                             iint = cmd.ExecuteNonQuery();
 
                             cmd = new SQLiteCommand("drop table " + Program.tbl["COLLIST"], dbConnection);
@@ -719,6 +724,7 @@ namespace jalbevio
                                         cmd = new SQLiteCommand("insert into `" + Program.tbl["COLLIST"] + "` select * from `" + tdb + "_collist_temp`", dbConnection);
                                         if (cmd.ExecuteNonQuery() > 0) ipass = 0;
                                     }
+                                    else ipass = 0;
                                     cmd = new SQLiteCommand("drop table " + tdb + "_collist_temp", dbConnection);
                                     cmd.ExecuteNonQuery();
                                     sresult = "";
@@ -744,7 +750,7 @@ namespace jalbevio
                         dr.Close();
                         if (sresult.Equals(tdb + "_dcu_temp"))
                         {
-                            cmd = new SQLiteCommand("insert into `" + tdb + "_dcu_temp` select * from `zenvitec_dcu` where " + gWhere, dbConnection);
+                            cmd = new SQLiteCommand("insert into `" + tdb + "_dcu_temp` select * from `zenvitec_dcu` where " + (rdoJalbevio.Checked ? gWhereAll : gWhere), dbConnection);
                             iint = cmd.ExecuteNonQuery();
 
                             cmd = new SQLiteCommand("drop table zenvitec_dcu", dbConnection);
@@ -997,7 +1003,7 @@ namespace jalbevio
                 DialogResult isSave = saveFileDlg.ShowDialog();
                 if (isSave == DialogResult.OK)
                 {
-                    File.Copy(Program.dataPath + "\\database\\" + Program.Database + ".sqlite3", saveFileDlg.FileName);
+                    File.Copy(Program.dataPath + "\\database\\" + Program.Database + ".sqlite3", saveFileDlg.FileName, true);
                     if (File.Exists(saveFileDlg.FileName))
                     {
                         MessageBox.Show("백업이 생성되었습니다.", "Database 백업", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1266,7 +1272,7 @@ namespace jalbevio
                 {
                     foreach (DataRow r in ds.Tables[0].Rows)
                     {
-                        ds1 = db.getSelectResult("select USR_SEQ FROM zenvitec_user where USR_HP in ('" + r["USR_HP"] + "', '" + r["USR_EMP_NO"] + "') OR USR_MAC='" + r["USR_MAC"] + "' and USR_USE='Y' order by USR_SEQ");
+                        ds1 = db.getSelectResult("select USR_SEQ FROM zenvitec_user where (USR_HP in ('" + r["USR_HP"] + "', '" + r["USR_EMP_NO"] + "') OR USR_MAC='" + r["USR_MAC"] + "') and USR_USE='Y' order by USR_SEQ");
                         if (ds1 != null && ds1.Tables.Count > 0)
                         {
                             bool loopOut = false;

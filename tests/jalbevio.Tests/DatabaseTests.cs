@@ -47,6 +47,7 @@ namespace jalbevio.Tests {
         [Fact]
         public void SearchCountsSelectionAndNewDatabaseHoldsOnlyIt() {
             frmDatabase f = open("현장", "창고", "현장");
+            com.saveZENVITEC_DCU(new dcu_info());
             search(f, "현장");
             Assert.Equal("2개의 자료가 선택되었습니다.", Ui.get<Label>(f, "lblMessage").Text);
             Ui.get<TextBox>(f, "txtDBname").Text = "part1";
@@ -54,6 +55,7 @@ namespace jalbevio.Tests {
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(Program.dataPath, "database", "part1.sqlite3"))) {
                 c.Open();
                 Assert.Equal("2|현장", new SQLiteCommand("SELECT COUNT(*)||'|'||GROUP_CONCAT(DISTINCT KIND) FROM zenvitec_collect", c).ExecuteScalar());
+                Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM zenvitec_dcu", c).ExecuteScalar());
             }
             close();
         }
@@ -86,6 +88,8 @@ namespace jalbevio.Tests {
             }
             Ui.get<RadioButton>(f, "rdoDcu").Checked = true;
             Ui.get<Button>(f, "btnSearch").PerformClick();
+            Ui.get<TextBox>(f, "txtDBname").Text = "dcu1";
+            Assert.Contains("데이터베이스가 생성되었습니다.", click(f, "btnCreate"));
             Ui.get<TextBox>(f, "txtTableName").Text = "dcu_copy";
             Assert.Contains("DCU 자료 복사", click(f, "btnCopyDcu"));
             Assert.Equal("2", scalar("SELECT COUNT(*) FROM dcu_copy"));
@@ -116,6 +120,7 @@ namespace jalbevio.Tests {
         public void BackupCopiesDatabaseFileAndRestoreSaysHow() {
             frmDatabase f = open("현장");
             string file = Path.Combine(TestDb.newFolder(), "backup.sqlite3");
+            File.WriteAllText(file, "old");
             Assert.Contains("백업이 생성되었습니다.", Ui.answering(DialogResult.OK, file, () => Ui.get<Button>(f, "btnBackup").PerformClick()));
             Assert.Equal(File.ReadAllBytes(Path.Combine(Program.dataPath, "database", "zenvitec.sqlite3")).Length, File.ReadAllBytes(file).Length);
             Assert.Contains("Database 복원", click(f, "btnRestore", DialogResult.OK));
@@ -149,10 +154,11 @@ namespace jalbevio.Tests {
         [Fact]
         public void CollectorCleanUpRemovesDuplicatesAndAddsMissingCollectorsOnly() {
             frmDatabase f = open("현장", "창고");
+            com.db.simpleUpdate("INSERT INTO zenvitec_user (USR_NAME, USR_HP, USR_MAC, USR_EMP_NO, USR_USE) VALUES ('x', 'P현장', 'MAC0', 'E0', 'N')");
             com.db.simpleUpdate("INSERT INTO zenvitec_user (USR_NAME, USR_HP, USR_MAC, USR_EMP_NO, USR_USE) VALUES ('a', 'P현장', 'MAC1', 'E1', 'Y')");
             com.db.simpleUpdate("INSERT INTO zenvitec_user (USR_NAME, USR_HP, USR_MAC, USR_EMP_NO, USR_USE) VALUES ('b', 'P현장', 'MAC1', 'E1', 'Y')");
             Assert.Contains("1명의 사용자가 추가되었습니다.", click(f, "btnAdjustUser"));
-            Assert.Equal("1", scalar("SELECT COUNT(*) FROM zenvitec_user WHERE USR_HP='P현장'"));
+            Assert.Equal("x,a", scalar("SELECT GROUP_CONCAT(USR_NAME) FROM (SELECT USR_NAME FROM zenvitec_user WHERE USR_HP='P현장' ORDER BY USR_SEQ)"));
             Assert.Equal("ZENVITEC|P창고", scalar("SELECT USR_VENDOR||'|'||USR_EMP_NO FROM zenvitec_user WHERE USR_HP='P창고'"));
             close();
         }

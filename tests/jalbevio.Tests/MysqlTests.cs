@@ -56,6 +56,7 @@ namespace jalbevio.Tests {
             common com = TestDb.startMysql();
             com.saveZENVITECColList(record("현장", "M1"));
             com.saveZENVITECColList(record("창고", "M2"));
+            com.saveZENVITEC_DCU(new dcu_info());
             frmJalbevio fm;
             frmDatabase fd = databaseWindow(com, out fm);
             Ui.get<ComboBox>(fd, "cboKind").SelectedIndex = 1;
@@ -64,6 +65,7 @@ namespace jalbevio.Tests {
             Ui.get<TextBox>(fd, "txtDBname").Text = copy;
             click(fd, "btnCreate", DialogResult.Yes, "데이터 베이스 생성");
             Assert.Equal("M1", com.db.getScalarResult("SELECT GROUP_CONCAT(OMETERNO) FROM `" + copy + "`.zenvitec_collect"));
+            Assert.Equal("1", com.db.getScalarResult("SELECT COUNT(*) FROM `" + copy + "`.zenvitec_dcu"));
             Assert.Equal("admin", com.db.getScalarResult("SELECT ADM_ID FROM `" + copy + "`.zenvitec_admin"));
 
             Assert.True(Ui.get<Button>(fd, "btnDbDrop").Visible);

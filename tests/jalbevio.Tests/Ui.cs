@@ -19,13 +19,15 @@ namespace jalbevio.Tests {
             return t.GetMethod(method, all).Invoke(o, args);
         }
 
-        // action 중 뜨는 메시지박스마다 answer 로 답하고 그 제목과 글을 돌려줌; 파일 대화상자에는 fileName 을 넣음
+        // action 중 뜨는 메시지박스마다 answer 로 답하고 그 제목과 글을 돌려줌; 파일 대화상자에는 fileName 을 넣고 한 번 확인을 누름
+        // (덮어쓰기 확인 메시지박스에 답할 수 있도록 확인은 타이머 밖에서 누름)
         public static List<string> answering(DialogResult answer, Action action) {
             return answering(answer, null, action);
         }
 
         public static List<string> answering(DialogResult answer, string fileName, Action action) {
             List<string> captions = new List<string>();
+            HashSet<Form> accepted = new HashSet<Form>();
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += (s, e) => {
@@ -35,10 +37,10 @@ namespace jalbevio.Tests {
                         captions.Add(get<string>(f, "msgbox_text"));
                         f.DialogResult = answer;
                         f.Close();
-                    } else if (f.GetType().Name == "DialogForm" && fileName != null) {
+                    } else if (f.GetType().Name == "DialogForm" && fileName != null && accepted.Add(f)) {
                         foreach (Control c in f.Controls)
                             if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = fileName;
-                        ((Button)f.AcceptButton).PerformClick();
+                        f.BeginInvoke(new Action(((Button)f.AcceptButton).PerformClick));
                     }
                 }
             };
