@@ -18,7 +18,7 @@ namespace jalbevio {
                 return conn;
 
             logWriter logwriter = new logWriter();
-            string cStr = "Driver=" + Program.Driver + ";server=" + Program.Server + ";Port="+Program.Port+ ";database=" + Program.Database + ";user=" + Program.User + ";pwd=" + Program.Pwd + ";option=3;";
+            string cStr = "server=" + Program.Server + "," + Program.Port + ";database=" + Program.Database + ";user id=" + Program.User + ";password=" + Program.Pwd + ";";
             try {
                 conn = new SqlConnection(cStr);
             } catch ( Exception ex ) {

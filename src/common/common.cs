@@ -296,7 +296,7 @@ namespace jalbevio
 
         public DataTable dupCollistMtrNoInfo(string where)
         {
-            string sql = "SELECT * FROM (SELECT OMETERNO, COUNT(*) CNT FROM ZENVITEC_COLLECT WHERE " + (cu.cmp(where, "") ? "" : where) + " GROUP BY OMETERNO) T1 WHERE CNT > 1 ORDER BY CNT";
+            string sql = "SELECT * FROM (SELECT OMETERNO, COUNT(*) CNT FROM ZENVITEC_COLLECT WHERE " + (cu.cmp(where, "") ? "1=1" : where) + " GROUP BY OMETERNO) T1 WHERE CNT > 1 ORDER BY CNT";
 
             DataSet dsTmp = db.getSelectResult(sql);
             if (dsTmp.Tables.Count < 1) return new DataTable();
@@ -1366,7 +1366,7 @@ namespace jalbevio
                 foreach (DataRow row in ds.Tables[0].Rows)
                     returnValue += (returnValue.Trim() == "" ? "" : "|") + cu.nlb(row[0]);
             }
-            else
+            else if (!main.Trim().Equals(""))
             {
                 returnValue = getDepart("", "");
             }

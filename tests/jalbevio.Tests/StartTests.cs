@@ -1,3 +1,4 @@
+using System.Data.SqlClient;
 using System.IO;
 using jalbevio;
 using Xunit;
@@ -20,6 +21,31 @@ namespace jalbevio.Tests {
             Assert.Equal("단독형,집합형(기본),집합형(추가)", Program.option["JALBEVIO_HOUSETYPE"]);
             Assert.Equal(Program.ini_option["DCU_EQUIP"], Program.option["DCU_EQUIP"]);
             com.db.Close();
+        }
+
+        [Fact]
+        public void OfficeAndDuplicateMeterLookupsWorkWithoutFilters() {
+            common com = TestDb.start();
+            com.db.simpleUpdate("DELETE FROM zenvitec_depart");
+            Assert.Equal("", com.getDepart("", ""));
+            foreach (string k in new[] { "현장", "창고" }) {
+                plc_collist cl = new plc_collist();
+                cl.kind = k;
+                cl.oMeterNo = "M1";
+                com.saveZENVITECColList(cl);
+            }
+            Assert.Equal(1, com.dupCollistMtrNoInfo("").Rows.Count);
+            com.db.Close();
+        }
+
+        [Fact]
+        public void SqlServerConnectionIsMadeFromTheSettings() {
+            Program.Server = "localhost";
+            Program.Port = "1433";
+            Program.Database = "zenvitec";
+            SqlConnection conn = new dbConn().getConnection(null, false);
+            Assert.Equal("localhost,1433", conn.DataSource);
+            Assert.Equal("zenvitec", conn.Database);
         }
     }
 }

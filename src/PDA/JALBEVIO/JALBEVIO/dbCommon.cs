@@ -1062,7 +1062,7 @@ namespace jalbevio
                 {
                     if (cu.cmp(Program.dbKind, "MSSQL"))
                     {
-                        oCmd = new SqlCommand("SELECT NVL(MAX(" + keyField + "), 0) + 1 FROM " + tableName, (SqlConnection)conn);
+                        oCmd = new SqlCommand("SELECT ISNULL(MAX(" + keyField + "), 0) + 1 FROM " + tableName, (SqlConnection)conn);
                         if (tr != null) ((SqlCommand)oCmd).Transaction = (SqlTransaction)tr;
                         det = ((SqlCommand)oCmd).ExecuteReader();
                         if (((SqlDataReader)det).HasRows && ((SqlDataReader)det).Read()) seq = ((SqlDataReader)det).GetInt64(0);
@@ -1080,7 +1080,7 @@ namespace jalbevio
                     }
                     else
                     {
-                        oCmd = new OdbcCommand("SELECT NVL(MAX(" + keyField + "), 0) + 1 FROM " + tableName, (OdbcConnection)conn);
+                        oCmd = new OdbcCommand("SELECT IFNULL(MAX(" + keyField + "), 0) + 1 FROM " + tableName, (OdbcConnection)conn);
                         if (tr != null) ((OdbcCommand)oCmd).Transaction = (OdbcTransaction)tr;
                         det = ((OdbcCommand)oCmd).ExecuteReader();
                         if (((OdbcDataReader)det).HasRows && ((OdbcDataReader)det).Read()) seq = ((OdbcDataReader)det).GetInt64(0);
