@@ -117,7 +117,7 @@ namespace jalbevio
             try
             {
                 string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename + ";" +
-                                    "Extended Properties='Excel 8.0;HDR=No'";
+                                    "Extended Properties='" + (filename.ToLower().EndsWith(".xlsx") ? "Excel 12.0 Xml" : "Excel 8.0") + ";HDR=No'";
                 conn2 = new OleDbConnection(connectionString);
                 conn2.Open();
                 cmd2 = new OleDbCommand("SELECT count(*) FROM [Sheet1$]", conn2);
@@ -177,6 +177,7 @@ namespace jalbevio
             catch (Exception ex)
             {
                 lw.textLog(ex.Message + ex.StackTrace);
+                throw;
             }
             finally
             {
@@ -202,7 +203,7 @@ namespace jalbevio
             try
             {
                 string connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename + ";" +
-                                    "Extended Properties='Excel 8.0;HDR=No'";
+                                    "Extended Properties='" + (filename.ToLower().EndsWith(".xlsx") ? "Excel 12.0 Xml" : "Excel 8.0") + ";HDR=No'";
                 conn = new OleDbConnection(connectionString);
                 conn.Open();
 
@@ -497,6 +498,7 @@ namespace jalbevio
             {
                 if (Program.dbKind.Equals("SQLITE")) db.rollbackTransaction();
                 lw.textLog(ex.Message + ex.StackTrace);
+                throw;
             }
             finally
             {
@@ -510,11 +512,12 @@ namespace jalbevio
             try
             {
                 worker.ReportProgress(0);
-                importData(work);
+                if (work.Equals("dept")) importDept(); else importData(work);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + ex.StackTrace);
+                runable = false;
             }
         }
 
@@ -542,7 +545,7 @@ namespace jalbevio
         {
             runable = false;
             worker.CancelAsync();
-            enableBtn();
+            if (!worker.IsBusy) enableBtn();
         }
 
         private void btnImportDept_Click(object sender, EventArgs e)

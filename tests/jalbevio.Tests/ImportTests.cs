@@ -13,10 +13,10 @@ namespace jalbevio.Tests {
             return r;
         }
 
-        // 메인 화면의 엑셀자료 가져오기 창에서 workbook 을 button 으로 가져오고 뜬 메시지 제목들을 돌려줌
+        // 메인 화면의 엑셀자료 가져오기 창에서 workbook 을 button 으로 가져오고 뜬 메시지 제목들을 돌려줌 (rows 가 null 이면 없는 파일)
         static List<string> import(common com, object[][] rows, string button, bool stop = false) {
             string file = Path.Combine(TestDb.newFolder(), "import.xlsx");
-            Xlsx.write(file, rows);
+            if (rows != null) Xlsx.write(file, rows);
             frmJalbevio fm = new frmJalbevio(com);
             fm.Show();
             fm.btnImport.PerformClick();
@@ -106,6 +106,9 @@ namespace jalbevio.Tests {
             for (int i = 0; i < 400; i++) rows.Add(row(21, 5, "S" + i, 18, 20260105103000, 20, "x"));
             Assert.Contains("가져오기 중지", import(com, rows.ToArray(), "btnImportCollect", true));
             Assert.True(int.Parse(value(com, "COUNT(*)", "1=1")) < 400);
+            List<string> failed = import(com, null, "btnImportCollect");
+            Assert.Contains("가져오기 중지", failed);
+            Assert.DoesNotContain("가져오기 완료", failed);
             com.db.Close();
         }
     }
