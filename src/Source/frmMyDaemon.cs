@@ -86,7 +86,7 @@ namespace jalbevio
         {
             runable = false;
             worker.CancelAsync();
-            enableBtn();
+            if (!worker.IsBusy) enableBtn();
         }
 
         private void disableBtn()
@@ -150,6 +150,7 @@ namespace jalbevio
                     if (checkAbleFile(finfo.Name))
                     {
                         removeExtract();
+                        bool failed = false;
                         try
                         {
                             cz.UnZipFile(finfo.FullName, Program.dataPath + "\\extract");
@@ -313,7 +314,7 @@ namespace jalbevio
                                                         dupflag = false;
                                                         if (cu.cmp(tabsplit[1], "DCU"))
                                                         {
-                                                            query = "SELECT COUNT(*) FROM ZENVITEC_DCU WHERE POLENO='" + tabsplit[6].Replace("'", "") + "' AND EQUIP='" + tabsplit[10].Replace("'", "") + "' AND EQUIPID='" + tabsplit[11].Replace("'", "") + "' AND REGDATE>'" + tabsplit[27 + cutparam].Replace("'", "") + "' AND USEYN='Y'";
+                                                            query = "SELECT COUNT(*) FROM ZENVITEC_DCU WHERE POLENO='" + tabsplit[6].Replace("'", "") + "' AND EQUIP='" + tabsplit[10].Replace("'", "") + "' AND EQUIPID='" + (!cu.cmp(tabsplit[11], "") ? tabsplit[6] + tabsplit[11] : tabsplit[11]).Replace("'", "") + "' AND REGDATE>'" + tabsplit[59].Replace("'", "") + "' AND USEYN='Y'";
                                                         }
                                                         else
                                                         {
@@ -595,6 +596,7 @@ namespace jalbevio
                                             }
                                             r.Close();
                                             fs.Close();
+                                            if (!runable) break;
 
                                             move = true;
 
@@ -608,6 +610,7 @@ namespace jalbevio
                                         catch (Exception ex)
                                         {
                                             lw.textLog(ex.Message + ex.StackTrace);
+                                            failed = true;
                                         }
                                         finally
                                         {
@@ -647,6 +650,8 @@ namespace jalbevio
                         }
 
 
+                        if (!runable) break;
+                        if (failed) continue;
                         statusText += finfo.Name + "\r\n";
                     }
 

@@ -23,11 +23,11 @@ namespace jalbevio.Tests {
         }
 
         // DCU 자료 한 줄 (71 필드)
-        static string dcuLine() {
+        static string dcuLine(string regDate = "20260110090000") {
             string[] f = new string[71];
             for (int i = 0; i < f.Length; i++) f[i] = "";
             f[1] = "DCU"; f[2] = "1"; f[3] = "7046"; f[6] = "P77"; f[7] = "전주77"; f[8] = "LTE"; f[10] = "DCU"; f[11] = "01";
-            f[38] = "P77_D1"; f[56] = "37,127"; f[57] = "01012345678"; f[59] = "20260110090000"; f[62] = "DCU 주소";
+            f[38] = "P77_D1"; f[56] = "37,127"; f[57] = "01012345678"; f[59] = regDate; f[62] = "DCU 주소";
             for (int i = 65; i <= 70; i++) f[i] = photo;
             return string.Join("\t", f);
         }
@@ -74,14 +74,53 @@ namespace jalbevio.Tests {
             Assert.True(File.Exists(Path.Combine(data, "old", "first.zip")));
 
             zip(data, "second.zip", "20260111", fieldLine("1001", "20260110100000", "", "서울시 구로구 1"),
-                fieldLine("1001", "20260109100000", "", "이전 주소"));
+                fieldLine("1001", "20260109100000", "", "이전 주소"), dcuLine("20260109090000"));
             collect(fm);
             Assert.Equal("1", com.db.getScalarResult("SELECT COUNT(*) FROM zenvitec_collect WHERE OMETERNO='1001' AND REGDATE='20260110100000'"));
             Assert.Equal("Y|N", com.db.getScalarResult("SELECT DUP||'|'||USEYN FROM zenvitec_collect WHERE OMETERNO='1001' AND REGDATE='20260109100000'"));
+            Assert.Equal("Y|N", com.db.getScalarResult("SELECT DUP||'|'||USEYN FROM zenvitec_dcu WHERE REGDATE='20260109090000'"));
 
             zip(data, "third.zip", "20260112", fieldLine("1001", "20260112100000", "재작성", "새 주소"));
             collect(fm);
             Assert.Equal("20260112100000", com.db.getScalarResult("SELECT GROUP_CONCAT(REGDATE) FROM zenvitec_collect WHERE OMETERNO='1001' AND USEYN='Y'"));
+            fm.Close();
+            com.db.Close();
+        }
+
+        [Fact]
+        public void StopAndBrokenFileLeaveTheirZipsForTheNextCollection() {
+            common com = TestDb.start();
+            string data = Program.dataPath;
+            Directory.CreateDirectory(data);
+            for (int z = 0; z < 2; z++) {
+                string[] lines = new string[150];
+                for (int i = 0; i < lines.Length; i++) lines[i] = fieldLine((z * 1000 + i).ToString(), "20260110100000", "", "");
+                zip(data, "z" + z + ".zip", "2026011" + z, lines);
+            }
+            frmJalbevio fm = new frmJalbevio(com);
+            fm.Show();
+            fm.btnMyDaemon.PerformClick();
+            frmMyDaemon fd = fm.fmMyDaemon;
+            Button start = Ui.get<Button>(fd, "btnStart");
+            BackgroundWorker worker = Ui.get<BackgroundWorker>(fd, "worker");
+            List<string> shown = Ui.answering(DialogResult.OK, () => {
+                start.PerformClick();
+                Ui.get<Button>(fd, "btnStop").PerformClick();
+                Assert.False(start.Enabled && worker.IsBusy);
+                Ui.pumpUntil(() => start.Enabled && !worker.IsBusy);
+            });
+            fd.Close();
+            Assert.Contains("자료수집 중지", shown);
+            Assert.Empty(Directory.GetFiles(Path.Combine(data, "old")));
+            collect(fm);
+            Assert.Equal("300", com.db.getScalarResult("SELECT COUNT(DISTINCT OMETERNO) FROM zenvitec_collect WHERE USEYN='Y'"));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(data, "old")).Length);
+
+            zip(data, "broken.zip", "20260113", fieldLine("2001", "20260113100000", "", ""), string.Join("\t", new string[26]), fieldLine("2002", "20260113100000", "", ""));
+            collect(fm);
+            Assert.Equal("1", com.db.getScalarResult("SELECT COUNT(*) FROM zenvitec_collect WHERE OMETERNO='2001'"));
+            Assert.True(File.Exists(Path.Combine(data, "broken.zip")));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(data, "old")).Length);
             fm.Close();
             com.db.Close();
         }
