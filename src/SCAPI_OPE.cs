@@ -126,50 +126,50 @@ namespace JALBEVIO
         public static short GetInfo_ADM(int card_type, ref string version, ref int state, ref int authorize, ref string laser_number, ref int err_code)
         {
             int tmp_err_code = 0;
-            RND_Renamed.rc = GetInfoADM(ref version, ref state, ref authorize, ref laser_number, ref tmp_err_code);
+            SCAPI_RESULT.rc = GetInfoADM(ref version, ref state, ref authorize, ref laser_number, ref tmp_err_code);
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short GetInfo_ACM(int card_type, ref string version, ref int auth_status, ref int err_code)
         {
             int tmp_err_code = 0;
-            RND_Renamed.rc = GetInfoACM(ref version, ref auth_status, ref tmp_err_code);
+            SCAPI_RESULT.rc = GetInfoACM(ref version, ref auth_status, ref tmp_err_code);
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short GetInfo_Template(int card_type, ref string version, ref int state, ref string share_data, ref int err_code)
         {
             int tmp_err_code = 0;
-            RND_Renamed.rc = GetInfoTemplate(ref version, ref state, ref share_data, ref tmp_err_code);
+            SCAPI_RESULT.rc = GetInfoTemplate(ref version, ref state, ref share_data, ref tmp_err_code);
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short Read_Data(int card_type, int block_id, int offset, int data_size, ref string dataBuf, ref int err_code)
         {
             int tmp_err_code = 0;
-            RND_Renamed.rc = ReadData(block_id, offset, data_size, ref dataBuf, ref tmp_err_code);
+            SCAPI_RESULT.rc = ReadData(block_id, offset, data_size, ref dataBuf, ref tmp_err_code);
             err_code = tmp_err_code;
 
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short GetMatch_Status(int card_type, int req_type, int req_mode, string in_buf, int in_size, ref string out_buf, ref int out_size, ref int match_status, ref int err_code)
         {
             int tmp_err_code = 0;
-            RND_Renamed.rc = GetMatchStatus(req_type, req_mode, ref in_buf, in_size, ref out_buf, ref out_size, ref match_status, ref tmp_err_code);
+            SCAPI_RESULT.rc = GetMatchStatus(req_type, req_mode, ref in_buf, in_size, ref out_buf, ref out_size, ref match_status, ref tmp_err_code);
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short Switch_Authorize(int card_type, ref int err_code)
         {
             int tmp_err_code = 0;
-            RND_Renamed.rc = SwitchAuthorize(ref tmp_err_code);
+            SCAPI_RESULT.rc = SwitchAuthorize(ref tmp_err_code);
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short Verify_PIN(int card_type, int pin_id, int share_data, ref int try_remain, ref int err_code)
@@ -207,28 +207,28 @@ namespace JALBEVIO
         {
             int tmp_err_code = 0;
             var tmp_try_remain = 0;
-            RND_Renamed.rc = VerifyPIN_OBJ(pin_id, ref pin_oid, share_data, ref tmp_try_remain, ref tmp_err_code);
-            if (RND_Renamed.rc != 0) try_remain = tmp_try_remain;
+            SCAPI_RESULT.rc = VerifyPIN_OBJ(pin_id, ref pin_oid, share_data, ref tmp_try_remain, ref tmp_err_code);
+            if (SCAPI_RESULT.rc != 0) try_remain = tmp_try_remain;
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short Change_PIN_OBJ(int card_type, int pin_id, string cpin_oid, string npin1_oid, string npin2_oid, ref int try_remain, ref int err_code)
         {
             int tmp_err_code = 0;
             var tmp_try_remain = 0;
-            RND_Renamed.rc = ChangePIN_OBJ(pin_id, ref cpin_oid, ref npin1_oid, ref npin2_oid, ref tmp_try_remain, ref tmp_err_code);
-            if (RND_Renamed.rc != 0) try_remain = tmp_try_remain;
+            SCAPI_RESULT.rc = ChangePIN_OBJ(pin_id, ref cpin_oid, ref npin1_oid, ref npin2_oid, ref tmp_try_remain, ref tmp_err_code);
+            if (SCAPI_RESULT.rc != 0) try_remain = tmp_try_remain;
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
 
         public static short OverWrite_PIN1_OBJ(int card_type, string pin_oid, ref int err_code)
         {
             int tmp_err_code = 0;
-            RND_Renamed.rc = OverwritePIN1_OBJ(ref pin_oid, ref tmp_err_code);
+            SCAPI_RESULT.rc = OverwritePIN1_OBJ(ref pin_oid, ref tmp_err_code);
             err_code = tmp_err_code;
-            return RND_Renamed.rc;
+            return SCAPI_RESULT.rc;
         }
     }
 }

@@ -1,5 +1,5 @@
 namespace JALBEVIO {
-    internal static class RND_Renamed {
+    internal static class SCAPI_RESULT {
         public static short rc;
     }
 }

@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Security.Cryptography;
-using System.Data.SqlClient;
 
 internal class Lookups
 {
@@ -10,7 +7,7 @@ internal class Lookups
     internal static Dictionary<string, int> ThirdLookup;
 }
 
-public enum SytezoControlTypes
+public enum GridControlTypes
 {
     BoundColumn,
     TextBox,
@@ -25,7 +22,7 @@ public enum SytezoControlTypes
     imageEditColumn,
     imageDelteColumn
 }
-public enum SytezoEventTypes
+public enum GridEventTypes
 {
     CellClick,
     cellContentClick,
