@@ -154,8 +154,7 @@ namespace jalbevio
 
         public void createBaseTable ()
         {
-            string sql = "";
-            sql = "CREATE TABLE "
+            string sql = "CREATE TABLE "
                 + (Program.dbKind.Equals("SQLITE") ? "" : ("`" + Program.Database + "`.")) + "`zenvitec_admin` ("
                 + (Program.dbKind.Equals("SQLITE") ? "  `ADM_SEQ` INTEGER PRIMARY KEY AUTOINCREMENT," : "  `ADM_SEQ` bigint(20) NOT NULL AUTO_INCREMENT,")
                 + "  `ADM_ID` varchar(20) DEFAULT NULL,  `ADM_PWD` varchar(200) DEFAULT NULL,  `ADM_NAME` varchar(50) DEFAULT NULL,  `ADM_HP` varchar(50) DEFAULT NULL,  `ADM_MAC` varchar(50) DEFAULT NULL,  `ADM_IP` varchar(50) DEFAULT NULL,  `ADM_ALLOW` varchar(1) DEFAULT NULL,  `ADM_LEVEL` tinyint(4) DEFAULT NULL,"
@@ -305,8 +304,8 @@ namespace jalbevio
                     + " )");
             }
 
-            rs = Program.dbKind.Equals("SQLITE") ? this.getScalarResult("SELECT name FROM sqlite_master WHERE name = " + "'" + (string)Program.tbl["PERMISSION"] + "'") : getScalarResult("SHOW TABLES LIKE '" + (string)Program.tbl["PERMISSION"] + "'");
-            if (!rs.ToLower().Equals(((string)Program.tbl["PERMISSION"]).ToLower()))
+            rs = Program.dbKind.Equals("SQLITE") ? this.getScalarResult("SELECT name FROM sqlite_master WHERE name = " + "'" + Program.tbl["PERMISSION"] + "'") : getScalarResult("SHOW TABLES LIKE '" + Program.tbl["PERMISSION"] + "'");
+            if (!rs.ToLower().Equals(Program.tbl["PERMISSION"].ToLower()))
             {
                 simpleUpdate("CREATE TABLE `zenvitec_permission` ("
                    + (Program.dbKind.Equals("SQLITE") ? "`PRM_SEQ` INTEGER PRIMARY KEY AUTOINCREMENT," : "`PRM_SEQ` bigint(20) NOT NULL AUTO_INCREMENT,")
@@ -326,10 +325,10 @@ namespace jalbevio
                    +  ")");
             }
 
-            rs = Program.dbKind.Equals("SQLITE") ? this.getScalarResult("SELECT name FROM sqlite_master WHERE name = " + "'" + (string)Program.tbl["ADMIN_LOG"] + "'") : getScalarResult("SHOW TABLES LIKE '" + (string)Program.tbl["ADMIN_LOG"] + "'");
-            if (!rs.ToLower().Equals(((string)Program.tbl["ADMIN_LOG"]).ToLower()))
+            rs = Program.dbKind.Equals("SQLITE") ? this.getScalarResult("SELECT name FROM sqlite_master WHERE name = " + "'" + Program.tbl["ADMIN_LOG"] + "'") : getScalarResult("SHOW TABLES LIKE '" + Program.tbl["ADMIN_LOG"] + "'");
+            if (!rs.ToLower().Equals(Program.tbl["ADMIN_LOG"].ToLower()))
             {
-                simpleUpdate("CREATE TABLE `" + (string)Program.tbl["ADMIN_LOG"] + "` ("
+                simpleUpdate("CREATE TABLE `" + Program.tbl["ADMIN_LOG"] + "` ("
                     + (Program.dbKind.Equals("SQLITE") ? "`ADL_SEQ` INTEGER PRIMARY KEY AUTOINCREMENT, " : "`ADL_SEQ` bigint(20) NOT NULL AUTO_INCREMENT, ")
                     + "`ADL_PAGE` varchar(200) DEFAULT NULL, `ADL_LOG` varchar(2000) DEFAULT NULL, "
                     + (Program.dbKind.Equals("SQLITE") ? "`ADL_INPUT` TIMESTAMP DEFAULT CURRENT_TIMESTAMP " : "`ADL_INPUT` timestamp NOT NULL DEFAULT current_timestamp() ")
