@@ -10,7 +10,7 @@ namespace jalbevio {
         public common com;
         commonUtil cu = new commonUtil();
 
-        public frmEditInside fmEditJalbevio = null;
+        public frmEditInside fmEditInside = null;
         public frmDataManager fmDataManager = null;
         public frmDcuDataManager fmDcuDataManager = null;
         public frmDatabase fmDatabase = null;
@@ -78,16 +78,16 @@ namespace jalbevio {
         }
 
         private void openEdit(string seq, int rowIdx) {
-            if (fmEditJalbevio != null) {
-                fmEditJalbevio.Activate();
+            if (fmEditInside != null) {
+                fmEditInside.Activate();
                 return;
             }
-            fmEditJalbevio = new frmEditInside();
-            fmEditJalbevio.seq = seq;
-            fmEditJalbevio.tab = tabMain.SelectedIndex + 1;
-            fmEditJalbevio.rowIdx = rowIdx;
-            fmEditJalbevio.jalbevioForm = this;
-            fmEditJalbevio.Show();
+            fmEditInside = new frmEditInside();
+            fmEditInside.seq = seq;
+            fmEditInside.tab = tabMain.SelectedIndex + 1;
+            fmEditInside.rowIdx = rowIdx;
+            fmEditInside.jalbevioForm = this;
+            fmEditInside.Show();
         }
 
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {

@@ -76,7 +76,7 @@ namespace jalbevio {
             InitializeComponent();
         }
 
-        private void frmEditJalbevio_Load(object sender, EventArgs e) {
+        private void frmEditInside_Load(object sender, EventArgs e) {
             this.Text = "창고수집 자료 수정 :: " + Program.Database;
 
             db = jalbevioForm.db;
@@ -244,7 +244,7 @@ namespace jalbevio {
             Dictionary<string, string> departList = new Dictionary<string, string>();
             departList.Add("- 전체 -", "");
             if(cboArea.SelectedIndex > -1) {
-                string[] arr_data = com.getDepartCode(area.Value.ToString()).Split('|');
+                string[] arr_data = com.getDepartCode(area.Value).Split('|');
                 foreach(string str in arr_data) {
                     string[] arr_sp = str.Split('\t');
                     departList.Add(arr_sp[1], arr_sp[0]);
@@ -345,7 +345,7 @@ namespace jalbevio {
         }
 
         private void frmEditInside_FormClosing(object sender, FormClosingEventArgs e) {
-            jalbevioForm.fmEditJalbevio = null;
+            jalbevioForm.fmEditInside = null;
         }
 
         protected override void Dispose(bool disposing) {
@@ -1143,7 +1143,7 @@ namespace jalbevio {
             this.Name = "frmEditInside";
             this.Text = "창고수집 자료 수정";
             this.FormClosing += new FormClosingEventHandler(this.frmEditInside_FormClosing);
-            this.Load += new EventHandler(this.frmEditJalbevio_Load);
+            this.Load += new EventHandler(this.frmEditInside_Load);
             ((ISupportInitialize)(this.pic4)).EndInit();
             ((ISupportInitialize)(this.pic3)).EndInit();
             ((ISupportInitialize)(this.pic2)).EndInit();

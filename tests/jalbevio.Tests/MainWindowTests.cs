@@ -79,18 +79,18 @@ namespace jalbevio.Tests {
             frmJalbevio fm = mainWindow(com);
             fm.tabMain.SelectedIndex = 1;
             Ui.call(fm.dgvTab2, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
-            frmEditInside ed = fm.fmEditJalbevio;
+            frmEditInside ed = fm.fmEditInside;
             Assert.NotNull(ed);
             Assert.NotNull(Ui.get<PictureBox>(ed, "pic1").Image);
             string seq = ed.seq;
             Ui.get<TextBox>(ed, "txtMeterNo").Text = "M1-NEW";
             Ui.get<Button>(ed, "btnSave").PerformClick();
-            Assert.Null(fm.fmEditJalbevio);
+            Assert.Null(fm.fmEditInside);
             Assert.Equal("M1-NEW", com.db.getScalarResult("SELECT OMETERNO FROM zenvitec_collect WHERE SEQ=" + seq));
             Assert.Equal("M1-NEW", fm.dgvTab2.Rows[0].Cells["OMETERNO"].Value);
 
             Ui.call(fm.dgvTab2, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 1));
-            ed = fm.fmEditJalbevio;
+            ed = fm.fmEditInside;
             seq = ed.seq;
             Ui.get<CheckBox>(ed, "chkUse").Checked = false;
             Ui.get<Button>(ed, "btnSave").PerformClick();
@@ -106,7 +106,7 @@ namespace jalbevio.Tests {
             Program.userid = "admin";
             frmJalbevio fm = mainWindow(com);
             fm.btnAdd.PerformClick();
-            frmEditInside ed = fm.fmEditJalbevio;
+            frmEditInside ed = fm.fmEditInside;
             Ui.get<TextBox>(ed, "txtMeterNo").Text = "NEW1";
             Ui.get<Button>(ed, "btnSave").PerformClick();
             Assert.Equal("admin", com.db.getScalarResult("SELECT PHONENO FROM zenvitec_collect WHERE OMETERNO='NEW1'"));
