@@ -502,9 +502,9 @@ namespace jalbevio
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmDcuDataManager";
             this.Text = "DCU 자료관리";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDataManager_FormClosing);
-            this.Load += new System.EventHandler(this.frmDataManager_Load);
-            this.ResizeEnd += new System.EventHandler(this.frmDataManager_ResizeEnd);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDcuDataManager_FormClosing);
+            this.Load += new System.EventHandler(this.frmDcuDataManager_Load);
+            this.ResizeEnd += new System.EventHandler(this.frmDcuDataManager_ResizeEnd);
             this.pnlOption.ResumeLayout(false);
             this.pnlOption.PerformLayout();
             this.pnlEdit.ResumeLayout(false);

@@ -22,7 +22,7 @@ namespace jalbevio
             InitializeComponent();
         }
 
-        private void frmDataManager_Load(object sender, EventArgs e)
+        private void frmDcuDataManager_Load(object sender, EventArgs e)
         {
             this.Text = "DCU 자료관리 :: " + Program.Database;
             db = jalbevioForm.db;
@@ -352,7 +352,7 @@ namespace jalbevio
 
             if (cboArea.SelectedIndex > 0)
             {
-                string area = com.getDepartCode(kvp.Value.ToString());
+                string area = com.getDepartCode(kvp.Value);
 
                 string[] list = area.Split('|');
                 foreach (string s in list)
@@ -375,7 +375,7 @@ namespace jalbevio
             if (cboKind.SelectedIndex > 0)
             {
                 KeyValuePair<string, string> kvp = (KeyValuePair<string, string>)cboKind.SelectedItem;
-                where += " AND KIND='" + kvp.Value.ToString() + "' ";
+                where += " AND KIND='" + kvp.Value + "' ";
             }
 
             string userArea = Program.userid.Equals("") ? "" : com.getAdminScope(Program.userid);
@@ -418,7 +418,7 @@ namespace jalbevio
 
                     if (foundControls.Length > 0)
                     {
-                        where += (where.Equals("") ? "" : " AND ") + " " + kvp.Value.ToString() + " = '" + ((TextBox)foundControls[0]).Text.Trim().Replace("'", "") + "' ";
+                        where += (where.Equals("") ? "" : " AND ") + " " + kvp.Value + " = '" + ((TextBox)foundControls[0]).Text.Trim().Replace("'", "") + "' ";
                     }
                 }
             }
@@ -623,7 +623,7 @@ namespace jalbevio
                             }
                         }
                         
-                        query += (query.Equals("") ? "" : ", ") + " " + kvp.Value.ToString() + " = '" + ((TextBox)foundControls[0]).Text.Trim().Replace("'", "") + "' ";
+                        query += (query.Equals("") ? "" : ", ") + " " + kvp.Value + " = '" + ((TextBox)foundControls[0]).Text.Trim().Replace("'", "") + "' ";
                     }
 
                 }
@@ -633,7 +633,7 @@ namespace jalbevio
 
         }
 
-        private void frmDataManager_ResizeEnd(object sender, EventArgs e)
+        private void frmDcuDataManager_ResizeEnd(object sender, EventArgs e)
         {
             int add_xwidth = this.Width - formWidth;
 
@@ -726,7 +726,7 @@ namespace jalbevio
             formWidth = this.Width;
         }
 
-        private void frmDataManager_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDcuDataManager_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (jalbevioForm != null) jalbevioForm.fmDcuDataManager = null;
         }

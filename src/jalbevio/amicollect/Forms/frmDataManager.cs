@@ -300,8 +300,7 @@ namespace jalbevio {
             string departList = com.getDepartCode("");
             string[] depart, work;
             Dictionary<string, string> list;
-            char[] ary = { '|' };
-            depart = departList.Split(ary);
+            depart = departList.Split('|');
             if (!cu.cmp(depart[0], "")) {
                 list = new Dictionary<string, string>();
                 list.Add("- 전체 -", ""); foreach (string s in depart) {
@@ -459,10 +458,9 @@ namespace jalbevio {
             Dictionary<string, string> dutyDepart = new Dictionary<string, string>();
             dutyDepart.Add("- 전체 -", "");
             if (cboArea.SelectedIndex > 0) {
-                string departList = com.getDepartCode(list.Value.ToString());
+                string departList = com.getDepartCode(list.Value);
                 string[] depart, work;
-                char[] ary = { '|' };
-                depart = departList.Split(ary);
+                depart = departList.Split('|');
                 foreach (string s in depart) {
                     work = s.Split('\t');
                     dutyDepart.Add(work[1], work[0]);
@@ -478,7 +476,7 @@ namespace jalbevio {
 
             if (cboKind.SelectedIndex > 0) {
                 KeyValuePair<string, string> wtype = (KeyValuePair<string, string>)cboKind.SelectedItem;
-                where += " AND KIND='" + wtype.Value.ToString() + "' ";
+                where += " AND KIND='" + wtype.Value + "' ";
             }
 
             // 사용자 관리사업소 검색 - 21.9.11
@@ -528,7 +526,7 @@ namespace jalbevio {
                     string num = c.Name.Replace("cboSearchKey", "");
                     Control[] tmp = pnlOption.Controls.Find("txtSearchText" + num, true);
                     if (tmp.Length > 0) {
-                        where += (where.Equals("") ? "" : " AND ") + " " + key.Value.ToString() + " = '" + ((TextBox)tmp[0]).Text.Trim().Replace("'","") + "' ";
+                        where += (where.Equals("") ? "" : " AND ") + " " + key.Value + " = '" + ((TextBox)tmp[0]).Text.Trim().Replace("'","") + "' ";
                     }
                 }
             }
@@ -553,7 +551,7 @@ namespace jalbevio {
                 DialogResult dr = System.Windows.Forms.MessageBox.Show(effCount.ToString("n0") + "개의 자료에 변경내용이 적용됩니다.\n\n실행할까요?", "자료변경 확인"
                     , MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (dr == DialogResult.Yes) {
-                    string query = "update " + (string)Program.tbl["COLLIST"] + " set " + column + " where " + where;
+                    string query = "update " + Program.tbl["COLLIST"] + " set " + column + " where " + where;
                     int c = db.simpleUpdate(query);
                     System.Windows.Forms.MessageBox.Show(c.ToString("n0") + "개의 자료가 변경되었습니다.", "변경 완료"
                     , MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -666,7 +664,7 @@ namespace jalbevio {
                                 return "";
                             }
                         }
-                        column += (column.Equals("") ? "" : ", ") + " " + key.Value.ToString() + " = '" + ((TextBox)tmp[0]).Text.Trim().Replace("'", "") + "' ";
+                        column += (column.Equals("") ? "" : ", ") + " " + key.Value + " = '" + ((TextBox)tmp[0]).Text.Trim().Replace("'", "") + "' ";
                     }
                 }
             }
@@ -695,7 +693,7 @@ namespace jalbevio {
             width = gap / 12;
             chkSearchTerm.Width = chkSearchTerm.Width + (int)(width * 2);
             txtSdate.Width = txtSdate.Width + (int)width;
-            txtEdate.Left = txtEdate.Left + (int)(width);
+            txtEdate.Left = txtEdate.Left + (int)width;
             txtEdate.Width = txtEdate.Width + (int)width;
 
             lblArea.Left = lblArea.Left + (int)(width * 2);
