@@ -37,7 +37,7 @@ namespace jalbevio
         private Label label10;
         private Label label12;
         private Button btnInit;
-        private Button btnCoptCollect;
+        private Button btnCopyCollect;
         private Panel panel3;
         private Panel pnlOption;
         private Label label2;
@@ -204,7 +204,7 @@ namespace jalbevio
 
         private void bindJalbevioOption()
         {
-            btnCoptCollect.Visible = true;
+            btnCopyCollect.Visible = true;
             btnDelete.Visible = true;
             btnInit.Visible = true;
             btnCopyDcu.Visible = false;
@@ -282,7 +282,7 @@ namespace jalbevio
             btnCopyDcu.Visible = true;
             btnDeleteDcu.Visible = true;
             btnInitDcu.Visible = true;
-            btnCoptCollect.Visible = false;
+            btnCopyCollect.Visible = false;
             btnDelete.Visible = false;
             btnInit.Visible = false;
 
@@ -398,7 +398,7 @@ namespace jalbevio
 
             if (cboArea.SelectedIndex > 0)
             {
-                string dOption = com.getDepartCode(selectCbo.Value.ToString());
+                string dOption = com.getDepartCode(selectCbo.Value);
                 string[] dS1;
                 dS1 = dOption.Split('|');
                 string[] dS2;
@@ -443,7 +443,7 @@ namespace jalbevio
             if (cboKind.SelectedIndex > 0)
             {
                 KeyValuePair<string, string> selectCbo = (KeyValuePair<string, string>)cboKind.SelectedItem;
-                rtn = rtn + " AND KIND='" + selectCbo.Value.ToString() + "' ";
+                rtn = rtn + " AND KIND='" + selectCbo.Value + "' ";
             }
             int kindEnd = rtn.Length;
             
@@ -492,7 +492,7 @@ namespace jalbevio
                     Control[] txts = pnlOption.Controls.Find("txtSearchText" + num, true);
                     if (txts.Length > 0)
                     {
-                        rtn = rtn + (rtn.Equals("") ? "" : " AND ") + " " + selectCbo.Value.ToString() + " = '" + ((TextBox)txts[0]).Text.Trim().Replace("'", "") + "' ";
+                        rtn = rtn + (rtn.Equals("") ? "" : " AND ") + " " + selectCbo.Value + " = '" + ((TextBox)txts[0]).Text.Trim().Replace("'", "") + "' ";
                     }
                 }
             }
@@ -577,12 +577,11 @@ namespace jalbevio
                     return;
                 }
 
-                string s = "";
                 string tdb = txtDBname.Text.ToLower().Replace("'", "");
                 int icnt = 0;
                 if (Program.dbKind.Equals("MYSQL"))
                 {
-                    s = "create database `" + tdb + "`";
+                    string s = "create database `" + tdb + "`";
                     db.simpleUpdate(s);
 
                     if (!db.getScalarResult("SHOW DATABASES LIKE '" + tdb + "'").ToLower().Equals(tdb))
@@ -592,7 +591,7 @@ namespace jalbevio
                         return;
                     }
 
-                    if (db.copyTableScheme((string)Program.tbl["CODE"], tdb, ""))
+                    if (db.copyTableScheme(Program.tbl["CODE"], tdb, ""))
                     {
                         db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["CODE"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["CODE"] + "`");
                     }
@@ -600,7 +599,7 @@ namespace jalbevio
                     {
                         icnt++;
                     }
-                    if (db.copyTableScheme((string)Program.tbl["DEPART"], tdb, ""))
+                    if (db.copyTableScheme(Program.tbl["DEPART"], tdb, ""))
                     {
                         db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["DEPART"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["DEPART"] + "`");
                     }
@@ -608,7 +607,7 @@ namespace jalbevio
                     {
                         icnt++;
                     }
-                    if (db.copyTableScheme((string)Program.tbl["USER"], tdb, ""))
+                    if (db.copyTableScheme(Program.tbl["USER"], tdb, ""))
                     {
                         db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["USER"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["USER"] + "`");
                     }
@@ -616,7 +615,7 @@ namespace jalbevio
                     {
                         icnt++;
                     }
-                    if (db.copyTableScheme((string)Program.tbl["COLLIST"], tdb, ""))
+                    if (db.copyTableScheme(Program.tbl["COLLIST"], tdb, ""))
                     {
                         db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["COLLIST"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["COLLIST"] + "` where " + (rdoJalbevio.Checked ? gWhere : gWhereAll));
                     }
@@ -648,7 +647,7 @@ namespace jalbevio
                     {
                         icnt++;
                     }
-                    if (db.copyTableScheme((string)Program.tbl["ADMIN"], tdb, ""))
+                    if (db.copyTableScheme(Program.tbl["ADMIN"], tdb, ""))
                     {
                         db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["ADMIN"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["ADMIN"] + "`");
                     }
@@ -656,7 +655,7 @@ namespace jalbevio
                     {
                         icnt++;
                     }
-                    if (db.copyTableScheme((string)Program.tbl["PERMISSION"], tdb, ""))
+                    if (db.copyTableScheme(Program.tbl["PERMISSION"], tdb, ""))
                     {
                         db.simpleUpdate("insert into `" + tdb + "`.`" + Program.tbl["PERMISSION"] + "` select * from `" + Program.Database + "`.`" + Program.tbl["PERMISSION"] + "`");
                     }
@@ -847,7 +846,7 @@ namespace jalbevio
                 {
                     string tdb = txtTableName.Text.ToLower().Replace("'", "");
 
-                    if (db.copyTableScheme((string)Program.tbl["COLLIST"], Program.Database, tdb))
+                    if (db.copyTableScheme(Program.tbl["COLLIST"], Program.Database, tdb))
                     {
                         if (Program.dbKind.Equals("SQLITE"))
                         {
@@ -914,9 +913,7 @@ namespace jalbevio
             DialogResult r = MessageBox.Show("JALBEVIO 자료를 삭제하시겠습니까?", "JALBEVIO 자료 삭제확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (r == DialogResult.Yes)
             {
-                string s = "";
-
-                s = "delete from " + (Program.dbKind.Equals("SQLITE") ? "" : "`" + Program.Database + "`.") + "`" + Program.tbl["COLLIST"] + "` where " + gWhere;
+                string s = "delete from " + (Program.dbKind.Equals("SQLITE") ? "" : "`" + Program.Database + "`.") + "`" + Program.tbl["COLLIST"] + "` where " + gWhere;
                 db.simpleUpdate(s);
 
                 MessageBox.Show("JALBEVIO 자료가 삭제되었습니다.", "JALBEVIO 자료 삭제", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -932,9 +929,7 @@ namespace jalbevio
             DialogResult r = MessageBox.Show("DCU 자료를 삭제하시겠습니까?", "DCU 자료 삭제확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (r == DialogResult.Yes)
             {
-                string s = "";
-
-                s = "delete from " + (Program.dbKind.Equals("SQLITE") ? "" : "`" + Program.Database + "`.") + "`zenvitec_dcu` where " + gWhere;
+                string s = "delete from " + (Program.dbKind.Equals("SQLITE") ? "" : "`" + Program.Database + "`.") + "`zenvitec_dcu` where " + gWhere;
                 db.simpleUpdate(s);
 
                 MessageBox.Show("DCU 자료가 삭제되었습니다.", "DCU 자료 삭제", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1073,7 +1068,7 @@ namespace jalbevio
                 p.StandardInput.Write("cd " + Program.dbPath + System.Environment.NewLine);
                 p.StandardInput.Write(cmd + System.Environment.NewLine);
                 p.StandardInput.Close();
-                string Output = p.StandardOutput.ReadToEnd();
+                p.StandardOutput.ReadToEnd();
                 string reString = p.StandardError.ReadToEnd();
                 p.WaitForExit();
                 p.Close();
@@ -1233,10 +1228,9 @@ namespace jalbevio
                 return;
             }
 
-            string s = "";
             string tdb = txtDBname.Text.ToLower().Replace("'", "");
 
-            s = "drop database `" + tdb + "`";
+            string s = "drop database `" + tdb + "`";
             db.simpleUpdate(s);
 
             MessageBox.Show("데이터베스가 삭제되었습니다.", "데이터베이스 삭제", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1325,20 +1319,20 @@ namespace jalbevio
 
         private void cboDropTable_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboDropTable.Text.ToLower().Equals(Program.tbl["CODE"].ToString().ToLower())
-                || cboDropTable.Text.ToLower().Equals(Program.tbl["DEPART"].ToString().ToLower())
-                || cboDropTable.Text.ToLower().Equals(Program.tbl["USER"].ToString().ToLower())
-                || cboDropTable.Text.ToLower().Equals(Program.tbl["COLLIST"].ToString().ToLower())
+            if (cboDropTable.Text.ToLower().Equals(Program.tbl["CODE"].ToLower())
+                || cboDropTable.Text.ToLower().Equals(Program.tbl["DEPART"].ToLower())
+                || cboDropTable.Text.ToLower().Equals(Program.tbl["USER"].ToLower())
+                || cboDropTable.Text.ToLower().Equals(Program.tbl["COLLIST"].ToLower())
                 || cboDropTable.Text.ToLower().Equals("zenvitec_update")
                 || cboDropTable.Text.ToLower().Equals("zenvitec_proc_log")
                 || cboDropTable.Text.ToLower().Equals("zenvitec_dcu")
-                || cboDropTable.Text.ToLower().Equals(Program.tbl["ADMIN"].ToString().ToLower())
-                || cboDropTable.Text.ToLower().Equals(Program.tbl["PERMISSION"].ToString().ToLower()))
+                || cboDropTable.Text.ToLower().Equals(Program.tbl["ADMIN"].ToLower())
+                || cboDropTable.Text.ToLower().Equals(Program.tbl["PERMISSION"].ToLower()))
                 this.btnTblDrop.Enabled = false;
             else
                 this.btnTblDrop.Enabled = true;
 
-            if (cboDropTable.Text.ToLower().Equals(Program.tbl["ADMIN"].ToString().ToLower()))
+            if (cboDropTable.Text.ToLower().Equals(Program.tbl["ADMIN"].ToLower()))
                 this.btnDeleteTable.Enabled = false;
             else
                 this.btnDeleteTable.Enabled = true;
@@ -1398,7 +1392,7 @@ namespace jalbevio
             this.label10 = new Label();
             this.label12 = new Label();
             this.btnInit = new Button();
-            this.btnCoptCollect = new Button();
+            this.btnCopyCollect = new Button();
             this.panel3 = new Panel();
             this.btnRemoteUser = new Button();
             this.btnDbDrop = new Button();
@@ -1622,7 +1616,7 @@ namespace jalbevio
             this.panel2.Controls.Add(this.label10);
             this.panel2.Controls.Add(this.label12);
             this.panel2.Controls.Add(this.btnInit);
-            this.panel2.Controls.Add(this.btnCoptCollect);
+            this.panel2.Controls.Add(this.btnCopyCollect);
             this.panel2.Font = new Font("맑은 고딕", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(129)));
             this.panel2.Location = new Point(4, 179);
             this.panel2.Name = "panel2";
@@ -1867,21 +1861,21 @@ namespace jalbevio
             this.btnInit.UseVisualStyleBackColor = true;
             this.btnInit.Click += new EventHandler(this.btnInit_Click);
             // 
-            // btnCoptCollect
+            // btnCopyCollect
             // 
-            this.btnCoptCollect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnCoptCollect.Font = new Font("맑은 고딕", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129)));
-            this.btnCoptCollect.Image = global::jalbevio.Properties.Resources.database_table;
-            this.btnCoptCollect.ImageAlign = ContentAlignment.MiddleLeft;
-            this.btnCoptCollect.Location = new Point(439, 18);
-            this.btnCoptCollect.Name = "btnCoptCollect";
-            this.btnCoptCollect.Padding = new Padding(10, 0, 10, 0);
-            this.btnCoptCollect.Size = new Size(158, 42);
-            this.btnCoptCollect.TabIndex = 2;
-            this.btnCoptCollect.Text = "AMI자료 복사";
-            this.btnCoptCollect.TextAlign = ContentAlignment.MiddleRight;
-            this.btnCoptCollect.UseVisualStyleBackColor = true;
-            this.btnCoptCollect.Click += new EventHandler(this.btnCopyCollect_Click);
+            this.btnCopyCollect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnCopyCollect.Font = new Font("맑은 고딕", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129)));
+            this.btnCopyCollect.Image = global::jalbevio.Properties.Resources.database_table;
+            this.btnCopyCollect.ImageAlign = ContentAlignment.MiddleLeft;
+            this.btnCopyCollect.Location = new Point(439, 18);
+            this.btnCopyCollect.Name = "btnCopyCollect";
+            this.btnCopyCollect.Padding = new Padding(10, 0, 10, 0);
+            this.btnCopyCollect.Size = new Size(158, 42);
+            this.btnCopyCollect.TabIndex = 2;
+            this.btnCopyCollect.Text = "AMI자료 복사";
+            this.btnCopyCollect.TextAlign = ContentAlignment.MiddleRight;
+            this.btnCopyCollect.UseVisualStyleBackColor = true;
+            this.btnCopyCollect.Click += new EventHandler(this.btnCopyCollect_Click);
             // 
             // panel3
             // 

@@ -65,7 +65,7 @@ namespace jalbevio.Tests {
             frmDatabase f = open("현장", "창고");
             search(f, "창고");
             Ui.get<TextBox>(f, "txtTableName").Text = "collect_copy";
-            Assert.Contains("JALBEVIO 자료 복사", click(f, "btnCoptCollect"));
+            Assert.Contains("JALBEVIO 자료 복사", click(f, "btnCopyCollect"));
             Assert.Equal("M-창고", scalar("SELECT GROUP_CONCAT(OMETERNO) FROM collect_copy"));
 
             Assert.Contains("JALBEVIO 자료 삭제", click(f, "btnDelete"));
@@ -111,7 +111,7 @@ namespace jalbevio.Tests {
             Ui.get<TextBox>(f, "txtDBname").Text = "zenvitec";
             Assert.Contains("데이터베이스이름 중복", click(f, "btnCreate"));
             Ui.get<TextBox>(f, "txtTableName").Text = "zenvitec_user";
-            Assert.Contains("테이블이름 중복", click(f, "btnCoptCollect"));
+            Assert.Contains("테이블이름 중복", click(f, "btnCopyCollect"));
             Assert.Equal("1", scalar("SELECT COUNT(*) FROM zenvitec_collect"));
             close();
         }
