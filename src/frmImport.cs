@@ -106,7 +106,6 @@ namespace jalbevio
         void importDept()
         {
             OdbcConnection conn = null;
-            OdbcDataReader rdr = null;
             OdbcCommand cmd = null;
             OdbcTransaction tran = null;
 
@@ -186,14 +185,13 @@ namespace jalbevio
                 if (conn2 != null) conn2.Close();
 
                 if (cmd != null) cmd.Dispose();
-                if (rdr != null) rdr.Close();
                 if (conn != null) conn.Close();
             }
         }
 
         void importData(string opt)
         {
-            int cntx = 0;
+            int savedCount = 0;
 
             OleDbConnection conn = null;
             plc_collist o = new plc_collist();
@@ -238,14 +236,14 @@ namespace jalbevio
                 counter = 0;
                 if (dt.Rows.Count > 0)
                 {
-                    int shft = 0;
+                    int lastCol = 0;
                     foreach (DataRow dr in dt.Rows)
                     {
-                        for (int i = shft; i < dr.ItemArray.Length; i++)
+                        for (int i = lastCol; i < dr.ItemArray.Length; i++)
                         {
-                            if (i > shft) {
+                            if (i > lastCol) {
                                 if (!cu.nlb(dr[i]).Equals(""))
-                                    shft = i;
+                                    lastCol = i;
                             }
                         }
                         
@@ -260,7 +258,7 @@ namespace jalbevio
 
                         if (opt == "outside")
                         {
-                            if (cu.nlz(dr.ItemArray[shft==32?19:18]) < 1 )
+                            if (cu.nlz(dr.ItemArray[lastCol==32?19:18]) < 1 )
                             {
                                 continue;
                             }
@@ -284,7 +282,7 @@ namespace jalbevio
                             o.lineLen = dr.ItemArray[11].ToString().Replace("'", "`");
                             o.house = dr.ItemArray[12].ToString().Replace("'", "`");
                             o.meterKind = dr.ItemArray[13].ToString().Replace("'", "`");
-                            if (shft == 32)
+                            if (lastCol == 32)
                             {
                                 o.saveType = dr.ItemArray[14].ToString().Replace("'", "`");
                                 o.memo1 = dr.ItemArray[15].ToString().Replace("'", "`");
@@ -306,22 +304,22 @@ namespace jalbevio
                             }
                             else
                             {
-                                if (shft > 14) o.memo1 = dr.ItemArray[14].ToString().Replace("'", "`");
-                                if (shft > 15) o.meterCapa = dr.ItemArray[15].ToString().Replace("'", "`");
-                                if (shft > 16) o.memo2 = dr.ItemArray[16].ToString().Replace("'", "`");
-                                if (shft > 17) o.phoneNo = dr.ItemArray[17].ToString().Replace("'", "`");
-                                if (shft > 18) o.regDate = dr.ItemArray[18].ToString().Replace("'", "`");
-                                if (shft > 19) o.modDate = dr.ItemArray[19].ToString().Replace("'", "`");
-                                if (shft > 20) o.geoData = dr.ItemArray[20].ToString().Replace("'", "`");
-                                if (shft > 25) o.pole = dr.ItemArray[21].ToString().Replace("'", "`");
-                                if (shft > 25) o.dcu = dr.ItemArray[22].ToString().Replace("'", "`");
-                                if (shft > 25) o.worker = dr.ItemArray[23].ToString().Replace("'", "`");
-                                if (shft > 25) o.workFlow = dr.ItemArray[24].ToString().Replace("'", "`");
-                                if (shft > 25) o.jobId = dr.ItemArray[25].ToString().Replace("'", "`");
-                                if (shft > 21 && dr.ItemArray[(shft < 25 ? 21 : 26)].ToString().IndexOf(o.oMeterNo) > -1) o.meterImg = dr.ItemArray[(shft < 25 ? 21 : 26)].ToString().Replace("'", "`");
-                                if (shft > 22 && dr.ItemArray[(shft < 25 ? 22 : 27)].ToString().IndexOf(o.oModemNo) > -1) o.modemImg = dr.ItemArray[(shft < 25 ? 22 : 27)].ToString().Replace("'", "`");
-                                if (shft > 23 && dr.ItemArray[(shft < 25 ? 23 : 28)].ToString().IndexOf(o.oModemNo) > -1) o.powerimg = dr.ItemArray[(shft < 25 ? 23 : 28)].ToString().Replace("'", "`");
-                                if (shft > 29 && dr.ItemArray[29].ToString().IndexOf(o.oModemNo) > -1) o.etcimg = dr.ItemArray[29].ToString().Replace("'", "`");
+                                if (lastCol > 14) o.memo1 = dr.ItemArray[14].ToString().Replace("'", "`");
+                                if (lastCol > 15) o.meterCapa = dr.ItemArray[15].ToString().Replace("'", "`");
+                                if (lastCol > 16) o.memo2 = dr.ItemArray[16].ToString().Replace("'", "`");
+                                if (lastCol > 17) o.phoneNo = dr.ItemArray[17].ToString().Replace("'", "`");
+                                if (lastCol > 18) o.regDate = dr.ItemArray[18].ToString().Replace("'", "`");
+                                if (lastCol > 19) o.modDate = dr.ItemArray[19].ToString().Replace("'", "`");
+                                if (lastCol > 20) o.geoData = dr.ItemArray[20].ToString().Replace("'", "`");
+                                if (lastCol > 25) o.pole = dr.ItemArray[21].ToString().Replace("'", "`");
+                                if (lastCol > 25) o.dcu = dr.ItemArray[22].ToString().Replace("'", "`");
+                                if (lastCol > 25) o.worker = dr.ItemArray[23].ToString().Replace("'", "`");
+                                if (lastCol > 25) o.workFlow = dr.ItemArray[24].ToString().Replace("'", "`");
+                                if (lastCol > 25) o.jobId = dr.ItemArray[25].ToString().Replace("'", "`");
+                                if (lastCol > 21 && dr.ItemArray[(lastCol < 25 ? 21 : 26)].ToString().IndexOf(o.oMeterNo) > -1) o.meterImg = dr.ItemArray[(lastCol < 25 ? 21 : 26)].ToString().Replace("'", "`");
+                                if (lastCol > 22 && dr.ItemArray[(lastCol < 25 ? 22 : 27)].ToString().IndexOf(o.oModemNo) > -1) o.modemImg = dr.ItemArray[(lastCol < 25 ? 22 : 27)].ToString().Replace("'", "`");
+                                if (lastCol > 23 && dr.ItemArray[(lastCol < 25 ? 23 : 28)].ToString().IndexOf(o.oModemNo) > -1) o.powerimg = dr.ItemArray[(lastCol < 25 ? 23 : 28)].ToString().Replace("'", "`");
+                                if (lastCol > 29 && dr.ItemArray[29].ToString().IndexOf(o.oModemNo) > -1) o.etcimg = dr.ItemArray[29].ToString().Replace("'", "`");
                             }
                             o.useYN = "Y";
                         }
@@ -342,19 +340,19 @@ namespace jalbevio
                             o.oModemNo = dr.ItemArray[3].ToString().Replace("'", "`");
                             o.meterKind = dr.ItemArray[4].ToString().Replace("'", "`");
                             o.meterCapa = dr.ItemArray[5].ToString().Replace("'", "`");
-                            if (shft > 6) o.appr = dr.ItemArray[6].ToString().Replace("'", "`");
-                            if (shft > 7) o.dup = dr.ItemArray[7].ToString().Replace("'", "`");
-                            if (shft > 8) o.phoneNo = dr.ItemArray[8].ToString().Replace("'", "`");
-                            if (shft > 9) o.regDate = dr.ItemArray[9].ToString().Replace("'", "`");
-                            if (shft > 10) o.modDate = dr.ItemArray[10].ToString().Replace("'", "`");
-                            if (shft > 11) o.geoData = dr.ItemArray[11].ToString().Replace("'", "`");
-                            if (shft > 15) o.worker = dr.ItemArray[12].ToString().Replace("'", "`");
-                            if (shft > 15) o.workFlow = dr.ItemArray[13].ToString().Replace("'", "`");
-                            if (shft > 15) o.jobId = dr.ItemArray[14].ToString().Replace("'", "`");
-                            if (shft > 12 && dr.ItemArray[(shft < 15 ? 12 : 15)].ToString().IndexOf(o.oMeterNo) > -1) o.meterImg = dr.ItemArray[(shft < 15 ? 12 : 15)].ToString().Replace("'", "`");
-                            if (shft > 13 && dr.ItemArray[(shft < 15 ? 13 : 16)].ToString().IndexOf(o.oModemNo) > -1) o.modemImg = dr.ItemArray[(shft < 15 ? 13 : 16)].ToString().Replace("'", "`");
-                            if (shft > 17 && dr.ItemArray[17].ToString().IndexOf(o.oModemNo) > -1) o.powerimg = dr.ItemArray[17].ToString().Replace("'", "`");
-                            if (shft > 18 && dr.ItemArray[18].ToString().IndexOf(o.oModemNo) > -1) o.etcimg = dr.ItemArray[18].ToString().Replace("'", "`");
+                            if (lastCol > 6) o.appr = dr.ItemArray[6].ToString().Replace("'", "`");
+                            if (lastCol > 7) o.dup = dr.ItemArray[7].ToString().Replace("'", "`");
+                            if (lastCol > 8) o.phoneNo = dr.ItemArray[8].ToString().Replace("'", "`");
+                            if (lastCol > 9) o.regDate = dr.ItemArray[9].ToString().Replace("'", "`");
+                            if (lastCol > 10) o.modDate = dr.ItemArray[10].ToString().Replace("'", "`");
+                            if (lastCol > 11) o.geoData = dr.ItemArray[11].ToString().Replace("'", "`");
+                            if (lastCol > 15) o.worker = dr.ItemArray[12].ToString().Replace("'", "`");
+                            if (lastCol > 15) o.workFlow = dr.ItemArray[13].ToString().Replace("'", "`");
+                            if (lastCol > 15) o.jobId = dr.ItemArray[14].ToString().Replace("'", "`");
+                            if (lastCol > 12 && dr.ItemArray[(lastCol < 15 ? 12 : 15)].ToString().IndexOf(o.oMeterNo) > -1) o.meterImg = dr.ItemArray[(lastCol < 15 ? 12 : 15)].ToString().Replace("'", "`");
+                            if (lastCol > 13 && dr.ItemArray[(lastCol < 15 ? 13 : 16)].ToString().IndexOf(o.oModemNo) > -1) o.modemImg = dr.ItemArray[(lastCol < 15 ? 13 : 16)].ToString().Replace("'", "`");
+                            if (lastCol > 17 && dr.ItemArray[17].ToString().IndexOf(o.oModemNo) > -1) o.powerimg = dr.ItemArray[17].ToString().Replace("'", "`");
+                            if (lastCol > 18 && dr.ItemArray[18].ToString().IndexOf(o.oModemNo) > -1) o.etcimg = dr.ItemArray[18].ToString().Replace("'", "`");
                             o.useYN = "Y";
                         }
                         else if (opt == "disable")
@@ -379,25 +377,25 @@ namespace jalbevio
                             o.oSeal = dr.ItemArray[9].ToString().Replace("'", "`");
                             o.cSeal = dr.ItemArray[11].ToString().Replace("'", "`");
                             o.cMeterNo = dr.ItemArray[8].ToString().Replace("'", "`") + "," + dr.ItemArray[10].ToString().Replace("'", "`");
-                            if (shft > 12) o.memo1 = dr.ItemArray[12].ToString().Replace("'", "`");
-                            if (shft > 13) o.reason = dr.ItemArray[13].ToString().Replace("'", "`");
-                            if (shft > 14) o.memo2 = dr.ItemArray[14].ToString().Replace("'", "`");
-                            if (shft > 15) o.phoneNo = dr.ItemArray[15].ToString().Replace("'", "`");
-                            if (shft > 16) o.regDate = dr.ItemArray[16].ToString().Replace("'", "`");
-                            if (shft > 17) o.modDate = dr.ItemArray[17].ToString().Replace("'", "`");
-                            if (shft > 18) o.geoData = dr.ItemArray[18].ToString().Replace("'", "`");
-                            if (shft > 22) o.worker = dr.ItemArray[19].ToString().Replace("'", "`");
-                            if (shft > 22) o.workFlow = dr.ItemArray[20].ToString().Replace("'", "`");
-                            if (shft > 22) o.jobId = dr.ItemArray[21].ToString().Replace("'", "`");
-                            if (shft > 19 && dr.ItemArray[(shft < 22 ? 19 : 22)].ToString().IndexOf(o.oMeterNo) > -1) o.meterImg = dr.ItemArray[(shft < 22 ? 19 : 22)].ToString().Replace("'", "`");
-                            if (shft > 20 && dr.ItemArray[(shft < 22 ? 20 : 23)].ToString().IndexOf(o.oModemNo) > -1) o.modemImg = dr.ItemArray[(shft < 22 ? 20 : 23)].ToString().Replace("'", "`");
-                            if (shft > 24 && dr.ItemArray[24].ToString().IndexOf(o.oModemNo) > -1) o.powerimg = dr.ItemArray[24].ToString().Replace("'", "`");
-                            if (shft > 25 && dr.ItemArray[25].ToString().IndexOf(o.oModemNo) > -1) o.etcimg = dr.ItemArray[25].ToString().Replace("'", "`");
+                            if (lastCol > 12) o.memo1 = dr.ItemArray[12].ToString().Replace("'", "`");
+                            if (lastCol > 13) o.reason = dr.ItemArray[13].ToString().Replace("'", "`");
+                            if (lastCol > 14) o.memo2 = dr.ItemArray[14].ToString().Replace("'", "`");
+                            if (lastCol > 15) o.phoneNo = dr.ItemArray[15].ToString().Replace("'", "`");
+                            if (lastCol > 16) o.regDate = dr.ItemArray[16].ToString().Replace("'", "`");
+                            if (lastCol > 17) o.modDate = dr.ItemArray[17].ToString().Replace("'", "`");
+                            if (lastCol > 18) o.geoData = dr.ItemArray[18].ToString().Replace("'", "`");
+                            if (lastCol > 22) o.worker = dr.ItemArray[19].ToString().Replace("'", "`");
+                            if (lastCol > 22) o.workFlow = dr.ItemArray[20].ToString().Replace("'", "`");
+                            if (lastCol > 22) o.jobId = dr.ItemArray[21].ToString().Replace("'", "`");
+                            if (lastCol > 19 && dr.ItemArray[(lastCol < 22 ? 19 : 22)].ToString().IndexOf(o.oMeterNo) > -1) o.meterImg = dr.ItemArray[(lastCol < 22 ? 19 : 22)].ToString().Replace("'", "`");
+                            if (lastCol > 20 && dr.ItemArray[(lastCol < 22 ? 20 : 23)].ToString().IndexOf(o.oModemNo) > -1) o.modemImg = dr.ItemArray[(lastCol < 22 ? 20 : 23)].ToString().Replace("'", "`");
+                            if (lastCol > 24 && dr.ItemArray[24].ToString().IndexOf(o.oModemNo) > -1) o.powerimg = dr.ItemArray[24].ToString().Replace("'", "`");
+                            if (lastCol > 25 && dr.ItemArray[25].ToString().IndexOf(o.oModemNo) > -1) o.etcimg = dr.ItemArray[25].ToString().Replace("'", "`");
                             o.useYN = "Y";
                         }
                         else if (opt == "dcu")
                         {
-                            if (cu.nlz(dr.ItemArray[(shft>48?44:41)]) < 1)
+                            if (cu.nlz(dr.ItemArray[(lastCol>48?44:41)]) < 1)
                             {
                                 continue;
                             }
@@ -438,17 +436,17 @@ namespace jalbevio
                             if (cu.nlz(dr.ItemArray[24]) + cu.nlz(dr.ItemArray[26]) + cu.nlz(dr.ItemArray[28]) > 0)
                                 dcu.option3 = (cu.nlz(dr.ItemArray[24]) + cu.nlz(dr.ItemArray[26]) + cu.nlz(dr.ItemArray[28])).ToString();
 
-                            if (shft > 48)
+                            if (lastCol > 48)
                             {
                                 dcu.option4 = dr.ItemArray[29 + ix].ToString().Replace("'", "`");
                                 ix++;
                             }
-                            if (shft > 48)
+                            if (lastCol > 48)
                             {
                                 dcu.option5 = dr.ItemArray[29 + ix].ToString().Replace("'", "`");
                                 ix++;
                             }
-                            if (shft > 48)
+                            if (lastCol > 48)
                             {
                                 dcu.option6 = dr.ItemArray[29 + ix].ToString().Replace("'", "`");
                                 ix++;
@@ -458,17 +456,17 @@ namespace jalbevio
                             dcu.part3 = dr.ItemArray[31 + ix].ToString().Replace("'", "`");
                             dcu.part4 = dr.ItemArray[32 + ix].ToString().Replace("'", "`");
                             dcu.memo1 = dr.ItemArray[33 + ix].ToString().Replace("'", "`");
-                            if (shft > 34 + ix) dcu.workers = dr.ItemArray[34 + ix].ToString().Replace("'", "`");
-                            if (shft > 35 + ix) dcu.photo1 = dr.ItemArray[35 + ix].ToString().Replace("'", "`");
-                            if (shft > 36 + ix) dcu.photo2 = dr.ItemArray[36 + ix].ToString().Replace("'", "`");
-                            if (shft > 37 + ix) dcu.photo3 = dr.ItemArray[37 + ix].ToString().Replace("'", "`");
-                            if (shft > 38 + ix) dcu.photo4 = dr.ItemArray[38 + ix].ToString().Replace("'", "`");
-                            if (shft > 39 + ix) dcu.photo5 = dr.ItemArray[39 + ix].ToString().Replace("'", "`");
-                            if (shft > 40 + ix) dcu.phoneno = dr.ItemArray[40 + ix].ToString().Replace("'", "`");
-                            if (shft > 41 + ix) dcu.regdate = dr.ItemArray[41 + ix].ToString().Replace("'", "`");
-                            if (shft > 42 + ix) dcu.modDate = dr.ItemArray[42 + ix].ToString().Replace("'", "`");
-                            if (shft > 43 + ix) dcu.geodata = dr.ItemArray[43 + ix].ToString().Replace("'", "`");
-                            if (shft > 44 + ix) dcu.workersphoto1 = dr.ItemArray[44 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 34 + ix) dcu.workers = dr.ItemArray[34 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 35 + ix) dcu.photo1 = dr.ItemArray[35 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 36 + ix) dcu.photo2 = dr.ItemArray[36 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 37 + ix) dcu.photo3 = dr.ItemArray[37 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 38 + ix) dcu.photo4 = dr.ItemArray[38 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 39 + ix) dcu.photo5 = dr.ItemArray[39 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 40 + ix) dcu.phoneno = dr.ItemArray[40 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 41 + ix) dcu.regdate = dr.ItemArray[41 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 42 + ix) dcu.modDate = dr.ItemArray[42 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 43 + ix) dcu.geodata = dr.ItemArray[43 + ix].ToString().Replace("'", "`");
+                            if (lastCol > 44 + ix) dcu.workersphoto1 = dr.ItemArray[44 + ix].ToString().Replace("'", "`");
                             dcu.useYN = "Y";
 
                         }
@@ -482,11 +480,11 @@ namespace jalbevio
 
                         if (opt == "dcu")
                         {
-                            if (com.saveZENVITEC_DCU(dcu) > 0) cntx++;
+                            if (com.saveZENVITEC_DCU(dcu) > 0) savedCount++;
                         }
                         else
                         {
-                            if (com.saveZENVITECColList(o) > 0) cntx++;
+                            if (com.saveZENVITECColList(o) > 0) savedCount++;
                         }
 
                         int PercentProgress = ((++counter) * 100) / total_row;
