@@ -173,19 +173,19 @@ namespace jalbevio
                                 FileInfo[] txt = dir1.GetFiles("*.txt");
                                 if (txt.Length > 0)
                                 {
-                                    string cotractCode = "";
+                                    string contractCode = "";
                                     bool move = false;
 
                                     foreach (FileInfo finfo1 in txt)
                                     {
-                                        cotractCode = finfo1.Name.Replace(dir1.Name + "_", "").Replace(".txt", "");
-                                        if (cotractCode.IndexOf("_") > -1)
+                                        contractCode = finfo1.Name.Replace(dir1.Name + "_", "").Replace(".txt", "");
+                                        if (contractCode.IndexOf("_") > -1)
                                         {
-                                            string[] arrcode = cotractCode.Split('_');
-                                            cotractCode = arrcode[0];
+                                            string[] arrcode = contractCode.Split('_');
+                                            contractCode = arrcode[0];
                                         }
-                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + cotractCode)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + cotractCode);
-                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name);
+                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + contractCode)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + contractCode);
+                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name);
 
                                         FileStream fs = null;
                                         StreamReader r = null;
@@ -195,8 +195,8 @@ namespace jalbevio
                                             r = new StreamReader(fs, Encoding.UTF8);
                                             r.BaseStream.Seek(0, SeekOrigin.Begin);
                                             int i = 0;
-                                            string polename = "";
-                                            string polecode = "";
+                                            string lastMain = "";
+                                            string lastSub = "";
                                             while (r.Peek() > -1)
                                             {
                                                 if (!runable) break;
@@ -210,17 +210,17 @@ namespace jalbevio
                                                     {
                                                         if (finfo1.Name.IndexOf("_") > -1)
                                                         {
-                                                            string deviceCount = tabsplit[23];
-                                                            if (cu.nlz(db.getScalarResult("select count(*) from zenvitec_user where USR_MAC='" + deviceCount.Replace("'", "''") + "' OR USR_HP='" + deviceCount.Replace("'", "''") + "' OR USR_HP='" + deviceCount.Replace("'", "''") + "'")) < 1)
+                                                            string phoneNo = tabsplit[23];
+                                                            if (cu.nlz(db.getScalarResult("select count(*) from zenvitec_user where USR_MAC='" + phoneNo.Replace("'", "''") + "' OR USR_HP='" + phoneNo.Replace("'", "''") + "' OR USR_HP='" + phoneNo.Replace("'", "''") + "'")) < 1)
                                                             {
                                                                 employ e = new employ();
                                                                 e.state = tabsplit[4];
                                                                 e.zone = tabsplit[5];
                                                                 e.vendor = "ZENVITEC";
-                                                                e.name = deviceCount;
-                                                                e.hp = deviceCount;
-                                                                e.emp_no = deviceCount;
-                                                                e.mac = deviceCount;
+                                                                e.name = phoneNo;
+                                                                e.hp = phoneNo;
+                                                                e.emp_no = phoneNo;
+                                                                e.mac = phoneNo;
                                                                 e.allow = "Y";
                                                                 e.use = "Y";
                                                                 com.saveEmp(e);
@@ -311,7 +311,6 @@ namespace jalbevio
                                                     if (!dupflag)
                                                     {
 
-                                                        dupflag = false;
                                                         if (cu.cmp(tabsplit[1], "DCU"))
                                                         {
                                                             query = "SELECT COUNT(*) FROM ZENVITEC_DCU WHERE POLENO='" + tabsplit[6].Replace("'", "") + "' AND EQUIP='" + tabsplit[10].Replace("'", "") + "' AND EQUIPID='" + (!cu.cmp(tabsplit[11], "") ? tabsplit[6] + tabsplit[11] : tabsplit[11]).Replace("'", "") + "' AND REGDATE>'" + tabsplit[59].Replace("'", "") + "' AND USEYN='Y'";
@@ -365,15 +364,15 @@ namespace jalbevio
                                                             tabsplit[5] = dp.sub;
                                                         }
                                                         // 부서코드 업데이트
-                                                        if (!cu.cmp(polename, tabsplit[4]) || !cu.cmp(polecode, tabsplit[5]))
+                                                        if (!cu.cmp(lastMain, tabsplit[4]) || !cu.cmp(lastSub, tabsplit[5]))
                                                         {
                                                             string departMain = com.getDepartCodeFromMainSub(tabsplit[4], tabsplit[5]);
                                                             if (departMain.Equals(""))
                                                             {
                                                                 db.simpleUpdate("insert into " + Program.tbl["DEPART"] + " (DEP_CODE, DEP_MAIN, DEP_SUB, DEP_OLDMAIN, DEP_OLDSUB) values ('" + (tabsplit[3] ?? "").Replace("'", "''") + "', '" + (tabsplit[4] ?? "").Replace("'", "''") + "', '" + (tabsplit[5] ?? "").Replace("'", "''") + "', '" + (tabsplit[4] ?? "").Replace("'", "''") + "', '" + (tabsplit[5] ?? "").Replace("'", "''") + "')");
                                                             }
-                                                            polename = tabsplit[4];
-                                                            polecode = tabsplit[5];
+                                                            lastMain = tabsplit[4];
+                                                            lastSub = tabsplit[5];
                                                         }
                                                         if (cu.cmp(tabsplit[1], "DCU"))
                                                         {
@@ -444,9 +443,9 @@ namespace jalbevio
                                                             {
                                                                 dcu.jobId = tabsplit[60];
                                                                 dcu.post = tabsplit[61];
-                                                                dcu.address = (Encoding.Default.GetBytes(tabsplit[62]).Length <= 200 ? tabsplit[62] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[62]), 0, 199)).Replace("'", "").Replace("'", "");
-                                                                dcu.roadAddress = (Encoding.Default.GetBytes(tabsplit[63]).Length <= 200 ? tabsplit[63] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[63]), 0, 199)).Replace("'", "").Replace("'", "");
-                                                                dcu.building = (Encoding.Default.GetBytes(tabsplit[64]).Length <= 100 ? tabsplit[64] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[64]), 0, 99)).Replace("'", "").Replace("'", "");
+                                                                dcu.address = (Encoding.Default.GetBytes(tabsplit[62]).Length <= 200 ? tabsplit[62] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[62]), 0, 199)).Replace("'", "");
+                                                                dcu.roadAddress = (Encoding.Default.GetBytes(tabsplit[63]).Length <= 200 ? tabsplit[63] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[63]), 0, 199)).Replace("'", "");
+                                                                dcu.building = (Encoding.Default.GetBytes(tabsplit[64]).Length <= 100 ? tabsplit[64] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[64]), 0, 99)).Replace("'", "");
                                                                 string img1 = tabsplit[65];
                                                                 string img2 = tabsplit[66];
                                                                 string img3 = tabsplit[67];
@@ -502,16 +501,16 @@ namespace jalbevio
                                                             {
                                                                 col.saveType = tabsplit[28 + cutparam];
                                                                 col.pole = tabsplit[29 + cutparam];
-                                                                col.dcu = (Encoding.Default.GetBytes(tabsplit[30 + cutparam]).Length <= 20 ? tabsplit[30 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[30 + cutparam]), 0, 19)).Replace("'", "").Replace("'", "");
-                                                                col.workFlow = (Encoding.Default.GetBytes(tabsplit[31 + cutparam]).Length <= 100 ? tabsplit[31 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[31 + cutparam]), 0, 99)).Replace("'", "").Replace("'", "");
-                                                                col.jobId = (Encoding.Default.GetBytes(tabsplit[32 + cutparam]).Length <= 20 ? tabsplit[32 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[32 + cutparam]), 0, 19)).Replace("'", "").Replace("'", "");
-                                                                col.worker = (Encoding.Default.GetBytes(tabsplit[33 + cutparam]).Length <= 50 ? tabsplit[33 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[33 + cutparam]), 0, 49)).Replace("'", "").Replace("'", "");
-                                                                col.powerimg = (Encoding.Default.GetBytes(tabsplit[34 + cutparam]).Length <= 100 ? tabsplit[34 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[34 + cutparam]), 0, 99)).Replace("'", "").Replace("'", "");
-                                                                col.etcimg = (Encoding.Default.GetBytes(tabsplit[35 + cutparam]).Length <= 100 ? tabsplit[35 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[35 + cutparam]), 0, 99)).Replace("'", "").Replace("'", "");
+                                                                col.dcu = (Encoding.Default.GetBytes(tabsplit[30 + cutparam]).Length <= 20 ? tabsplit[30 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[30 + cutparam]), 0, 19)).Replace("'", "");
+                                                                col.workFlow = (Encoding.Default.GetBytes(tabsplit[31 + cutparam]).Length <= 100 ? tabsplit[31 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[31 + cutparam]), 0, 99)).Replace("'", "");
+                                                                col.jobId = (Encoding.Default.GetBytes(tabsplit[32 + cutparam]).Length <= 20 ? tabsplit[32 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[32 + cutparam]), 0, 19)).Replace("'", "");
+                                                                col.worker = (Encoding.Default.GetBytes(tabsplit[33 + cutparam]).Length <= 50 ? tabsplit[33 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[33 + cutparam]), 0, 49)).Replace("'", "");
+                                                                col.powerimg = (Encoding.Default.GetBytes(tabsplit[34 + cutparam]).Length <= 100 ? tabsplit[34 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[34 + cutparam]), 0, 99)).Replace("'", "");
+                                                                col.etcimg = (Encoding.Default.GetBytes(tabsplit[35 + cutparam]).Length <= 100 ? tabsplit[35 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[35 + cutparam]), 0, 99)).Replace("'", "");
                                                                 col.post = tabsplit[36 + cutparam];
-                                                                col.address = (Encoding.Default.GetBytes(tabsplit[37 + cutparam]).Length <= 200 ? tabsplit[37 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[37 + cutparam]), 0, 199)).Replace("'", "").Replace("'", "");
-                                                                col.roadAddress = (Encoding.Default.GetBytes(tabsplit[38 + cutparam]).Length <= 200 ? tabsplit[38 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[38 + cutparam]), 0, 199)).Replace("'", "").Replace("'", "");
-                                                                col.building = (Encoding.Default.GetBytes(tabsplit[39 + cutparam]).Length <= 100 ? tabsplit[39 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[39 + cutparam]), 0, 99)).Replace("'", "").Replace("'", "");
+                                                                col.address = (Encoding.Default.GetBytes(tabsplit[37 + cutparam]).Length <= 200 ? tabsplit[37 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[37 + cutparam]), 0, 199)).Replace("'", "");
+                                                                col.roadAddress = (Encoding.Default.GetBytes(tabsplit[38 + cutparam]).Length <= 200 ? tabsplit[38 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[38 + cutparam]), 0, 199)).Replace("'", "");
+                                                                col.building = (Encoding.Default.GetBytes(tabsplit[39 + cutparam]).Length <= 100 ? tabsplit[39 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[39 + cutparam]), 0, 99)).Replace("'", "");
                                                                 string img1 = tabsplit[40 + cutparam];
                                                                 string img2 = tabsplit[41 + cutparam];
                                                                 string img3 = tabsplit[42 + cutparam];
@@ -600,12 +599,12 @@ namespace jalbevio
 
                                             move = true;
 
-                                            if (!Directory.Exists(Program.dataPath + "\\done\\" + cotractCode)) Directory.CreateDirectory(Program.dataPath + "\\done\\" + cotractCode);
-                                            if (File.Exists(Program.dataPath + "\\done\\" + cotractCode + "\\" + finfo1.Name))
+                                            if (!Directory.Exists(Program.dataPath + "\\done\\" + contractCode)) Directory.CreateDirectory(Program.dataPath + "\\done\\" + contractCode);
+                                            if (File.Exists(Program.dataPath + "\\done\\" + contractCode + "\\" + finfo1.Name))
                                             {
-                                                File.Move(Program.dataPath + "\\done\\" + cotractCode + "\\" + finfo1.Name, Program.dataPath + "\\done\\" + cotractCode + "\\" + finfo1.Name + "_" + string.Format("{0:yyyyMMddHHmmss}", DateTime.Now));
+                                                File.Move(Program.dataPath + "\\done\\" + contractCode + "\\" + finfo1.Name, Program.dataPath + "\\done\\" + contractCode + "\\" + finfo1.Name + "_" + string.Format("{0:yyyyMMddHHmmss}", DateTime.Now));
                                             }
-                                            finfo1.MoveTo(Program.dataPath + "\\done\\" + cotractCode + "\\" + finfo1.Name);
+                                            finfo1.MoveTo(Program.dataPath + "\\done\\" + contractCode + "\\" + finfo1.Name);
                                         }
                                         catch (Exception ex)
                                         {
@@ -621,23 +620,23 @@ namespace jalbevio
                                     }
                                     if (move)
                                     {
-                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + cotractCode)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + cotractCode);
-                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name);
+                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + contractCode)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + contractCode);
+                                        if (!Directory.Exists(Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name)) Directory.CreateDirectory(Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name);
                                         FileInfo[] image = dir1.GetFiles("*.jpg");
                                         foreach (FileInfo finfo1 in image)
                                         {
                                             try
                                             {
-                                                if (File.Exists(Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name + "\\" + finfo1.Name))
+                                                if (File.Exists(Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name + "\\" + finfo1.Name))
                                                 {
-                                                    File.Move(Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name + "\\" + finfo1.Name, Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name + "\\" + finfo1.Name + "_" + string.Format("{0:yyyyMMddHHmmss}", DateTime.Now));
+                                                    File.Move(Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name + "\\" + finfo1.Name, Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name + "\\" + finfo1.Name + "_" + string.Format("{0:yyyyMMddHHmmss}", DateTime.Now));
                                                 }
                                             }
                                             catch (Exception ex)
                                             {
                                                 lw.textLog(ex.Message + ex.StackTrace);
                                             }
-                                            finfo1.MoveTo(Program.dataPath + "\\img\\" + cotractCode + "\\" + dir1.Name + "\\" + finfo1.Name);
+                                            finfo1.MoveTo(Program.dataPath + "\\img\\" + contractCode + "\\" + dir1.Name + "\\" + finfo1.Name);
 
                                         }
                                     }
