@@ -49,7 +49,7 @@ namespace JALBEVIO
             ref int status, // pointer to State value
             ref int authorize, // pointer to Authorize Method
             [MarshalAs(UnmanagedType.VBByRefStr)] ref string laser_number, // pointer to Laser Number string
-            ref int p4);
+            ref int applet_error); // pointer to AppletError value
 
         [DllImport("scapi_ope.dll", EntryPoint = "GetInfoACM", SetLastError = true, ExactSpelling = true, CharSet = CharSet.Ansi)]
         public static extern short GetInfoACM(
@@ -62,7 +62,7 @@ namespace JALBEVIO
             [MarshalAs(UnmanagedType.VBByRefStr)] ref string version, // pointer to Version string
             ref int status, //pointer to State value
             [MarshalAs(UnmanagedType.VBByRefStr)] ref string share_data, // pointer to Shared Data value
-            ref int p3); // pointer to AppletError value
+            ref int applet_error); // pointer to AppletError value
 
         [DllImport("scapi_ope.dll", EntryPoint = "ReadData", SetLastError = true, ExactSpelling = true, CharSet = CharSet.Ansi)]
         public static extern short ReadData(

@@ -495,7 +495,7 @@ namespace JALBEVIO
         }
         public static void error_msg(string function_name, short rc, int status)
         {
-            switch ((short)(rc -  - 9))
+            switch ((short)(rc + 9))
             {
                 case 0:
                     {
@@ -542,7 +542,7 @@ namespace JALBEVIO
         }
         public static string error_text(string function_name, short rc, int status)
         {
-            switch ((short)(rc -  - 9))
+            switch ((short)(rc + 9))
             {
                 case 0:
                     {
