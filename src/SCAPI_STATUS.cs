@@ -318,7 +318,7 @@ namespace JALBEVIO
 
                 case 28422:
                     {
-                        result = "SEED LOCKED";
+                        result = "SEED NOT LOCKED";
                         break;
                     }
 
@@ -394,6 +394,12 @@ namespace JALBEVIO
                         break;
                     }
 
+                case 28435:
+                    {
+                        result = "ALGORITHM NOT AVAILABLE";
+                        break;
+                    }
+
                 case 28442:
                     {
                         result = "PIN NOT AVAILABLE";
@@ -466,12 +472,12 @@ namespace JALBEVIO
                     }
                 case 1:
                     {
-                        break;
+                        return "STORE BIO HEADER FAILED";
                     }
 
                 case 2:
                     {
-                        break;
+                        return "STORE REFERENCE DATA FAILED";
                     }
 
                 case 3:
@@ -491,7 +497,6 @@ namespace JALBEVIO
                         }
                     }
             }
-            return null;
         }
         public static void error_msg(string function_name, short rc, int status)
         {

@@ -1412,7 +1412,7 @@ namespace jalbevio
                             break;
 
                         case "FLOAT":
-                            ((SqlCommand)cmd).Parameters.Add("@p" + i.ToString(), SqlDbType.Float).Value = (float)cu.nldz(data[ptemp[0]]);
+                            ((SqlCommand)cmd).Parameters.Add("@p" + i.ToString(), SqlDbType.Float).Value = cu.nldz(data[ptemp[0]]);
                             break;
 
                         case "REAL":
@@ -1527,6 +1527,9 @@ namespace jalbevio
                         case "CLOB":
                         case "NCHAR":
                         case "NVARCHAR":
+                        case "DATE":
+                        case "DATETIME":
+                        case "TIMESTAMP":
                             ((SQLiteCommand)cmd).Parameters.Add(new SQLiteParameter("@p" + i.ToString(), cu.nlb(data[ptemp[0]])));
                             break;
 
@@ -1539,8 +1542,6 @@ namespace jalbevio
                         case "NUMERIC":
                         case "DECIMAL":
                         case "BOOLEAN":
-                        case "DATE":
-                        case "DATETIME":
                             ((SQLiteCommand)cmd).Parameters.Add(new SQLiteParameter("@p" + i.ToString(), cu.nldz(data[ptemp[0]])));
                             break;
 

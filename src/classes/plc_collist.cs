@@ -80,7 +80,7 @@ namespace jalbevio
             _memo1 = cu.nlb(r[20]);
             _memo2 = cu.nlb(r[21]);
             _reason = cu.nlb(r[22]);
-            _geodata = cu.nlb(r[23]).Length > 50 ? cu.nlb(r[23]).Substring(0, 49) : cu.nlb(r[23]);
+            _geodata = cu.nlb(r[23]).Length > 50 ? cu.nlb(r[23]).Substring(0, 50) : cu.nlb(r[23]);
             _phoneno = cu.nlb(r[24]);
             _meterimg = cu.nlb(r[25]);
             _modemimg = cu.nlb(r[26]);
@@ -95,15 +95,15 @@ namespace jalbevio
                 if (r.ItemArray.Length > 33) _saveType = cu.nlb(r[33]);
                 if (r.ItemArray.Length > 34) _pole = cu.nlb(r[34]);
                 if (r.ItemArray.Length > 35) _dcu = cu.nlb(r[35]);
-                if (r.ItemArray.Length > 36) _workflow = cu.nlb(r[36]).Length > 100 ? cu.nlb(r[36]).Substring(0, 99) : cu.nlb(r[36]);
-                if (r.ItemArray.Length > 37) _jobid = cu.nlb(r[37]).Length > 20 ? cu.nlb(r[37]).Substring(0, 19) : cu.nlb(r[37]);
-                if (r.ItemArray.Length > 38) _worker = cu.nlb(r[38]).Length > 50 ? cu.nlb(r[38]).Substring(0, 49) : cu.nlb(r[38]);
+                if (r.ItemArray.Length > 36) _workflow = cu.nlb(r[36]).Length > 100 ? cu.nlb(r[36]).Substring(0, 100) : cu.nlb(r[36]);
+                if (r.ItemArray.Length > 37) _jobid = cu.nlb(r[37]).Length > 20 ? cu.nlb(r[37]).Substring(0, 20) : cu.nlb(r[37]);
+                if (r.ItemArray.Length > 38) _worker = cu.nlb(r[38]).Length > 50 ? cu.nlb(r[38]).Substring(0, 50) : cu.nlb(r[38]);
                 if (r.ItemArray.Length > 39) _powerimg = cu.nlb(r[39]);
                 if (r.ItemArray.Length > 40) _etcimg = cu.nlb(r[40]);
                 if (r.ItemArray.Length > 41) _post = cu.nlb(r[41]);
-                if (r.ItemArray.Length > 42) _address = cu.nlb(r[42]).Length > 200 ? cu.nlb(r[42]).Substring(0, 199) : cu.nlb(r[42]);
-                if (r.ItemArray.Length > 43) _road = cu.nlb(r[43]).Length > 200 ? cu.nlb(r[43]).Substring(0, 199) : cu.nlb(r[43]);
-                if (r.ItemArray.Length > 44) _building = cu.nlb(r[44]).Length > 100 ? cu.nlb(r[44]).Substring(0, 99) : cu.nlb(r[44]);
+                if (r.ItemArray.Length > 42) _address = cu.nlb(r[42]).Length > 200 ? cu.nlb(r[42]).Substring(0, 200) : cu.nlb(r[42]);
+                if (r.ItemArray.Length > 43) _road = cu.nlb(r[43]).Length > 200 ? cu.nlb(r[43]).Substring(0, 200) : cu.nlb(r[43]);
+                if (r.ItemArray.Length > 44) _building = cu.nlb(r[44]).Length > 100 ? cu.nlb(r[44]).Substring(0, 100) : cu.nlb(r[44]);
             }
             catch { }
         }
@@ -248,7 +248,7 @@ namespace jalbevio
         public string geoData //위치정보
         {
             get { return _geodata; }
-            set { _geodata = value.Length > 50 ? value.Substring(0, 49) : value; }
+            set { _geodata = value.Length > 50 ? value.Substring(0, 50) : value; }
         }
 
         public string phoneNo //고객전화번호

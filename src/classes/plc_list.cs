@@ -100,13 +100,13 @@ namespace jalbevio
                 if (r.ItemArray.Length > 36) _saveType = cu.nlb(r[36]);
                 if (r.ItemArray.Length > 37) _pole = cu.nlb(r[37]);
                 if (r.ItemArray.Length > 38) _dcu = cu.nlb(r[38]);
-                if (r.ItemArray.Length > 39) _worker = cu.nlb(r[39]).Length > 50 ? cu.nlb(r[39]).Substring(0, 49) : cu.nlb(r[39]);
+                if (r.ItemArray.Length > 39) _worker = cu.nlb(r[39]).Length > 50 ? cu.nlb(r[39]).Substring(0, 50) : cu.nlb(r[39]);
                 if (r.ItemArray.Length > 40) _powerimg = cu.nlb(r[40]);
                 if (r.ItemArray.Length > 41) _etcimg = cu.nlb(r[41]);
                 if (r.ItemArray.Length > 42) _post = cu.nlb(r[42]);
-                if (r.ItemArray.Length > 43) _address = cu.nlb(r[43]).Length > 200 ? cu.nlb(r[43]).Substring(0, 199) : cu.nlb(r[43]);
-                if (r.ItemArray.Length > 44) _road = cu.nlb(r[44]).Length > 200 ? cu.nlb(r[44]).Substring(0, 199) : cu.nlb(r[44]);
-                if (r.ItemArray.Length > 45) _building = cu.nlb(r[45]).Length > 100 ? cu.nlb(r[45]).Substring(0, 99) : cu.nlb(r[45]);
+                if (r.ItemArray.Length > 43) _address = cu.nlb(r[43]).Length > 200 ? cu.nlb(r[43]).Substring(0, 200) : cu.nlb(r[43]);
+                if (r.ItemArray.Length > 44) _road = cu.nlb(r[44]).Length > 200 ? cu.nlb(r[44]).Substring(0, 200) : cu.nlb(r[44]);
+                if (r.ItemArray.Length > 45) _building = cu.nlb(r[45]).Length > 100 ? cu.nlb(r[45]).Substring(0, 100) : cu.nlb(r[45]);
             }
             catch { }
         }

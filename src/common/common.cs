@@ -923,7 +923,7 @@ namespace jalbevio
                     {
                         if (zipEdNM_tmp.Substring(zipEdNM_tmp.Length - 1).Equals("동")) zipEdNM_tmp = zipEdNM_tmp.Substring(0, zipEdNM_tmp.Length - 1);
 
-                        strZip = "select count(zipcode) from " + Program.tbl["ZIP_OLD"] + " where        left(sido, " + zipSiNM.Length + ")='" + zipSiNM.Replace("'", "`") + "' and        left(gugun, " + zipGuNM.Length + ")='" + zipGuNM.Replace("'", "`") + "' and        left(dong, " + zipEdNM_tmp.Length + ")='" + zipEdNM.Replace("'", "`") + "'";
+                        strZip = "select count(zipcode) from " + Program.tbl["ZIP_OLD"] + " where        left(sido, " + zipSiNM.Length + ")='" + zipSiNM.Replace("'", "`") + "' and        left(gugun, " + zipGuNM.Length + ")='" + zipGuNM.Replace("'", "`") + "' and        left(dong, " + zipEdNM_tmp.Length + ")='" + zipEdNM_tmp.Replace("'", "`") + "'";
                         intExist = (int)cu.nlz(db.getScalarResult(strZip));
                         if (intExist > 0) zipEdNM = zipEdNM_tmp;
                     }
@@ -931,12 +931,12 @@ namespace jalbevio
 
                 if (intExist == 0)
                 {
-                    string zipGuNM_tmp2 = System.Text.RegularExpressions.Regex.Replace(zipSiNM.Replace("-", ""), "[0-9]{0,10}", "");
+                    string zipGuNM_tmp2 = System.Text.RegularExpressions.Regex.Replace(zipGuNM.Replace("-", ""), "[0-9]{0,10}", "");
                     if (!zipGuNM_tmp2.Trim().Equals(""))
                     {
                         if (zipGuNM_tmp2.Substring(zipGuNM_tmp2.Length - 1).Equals("동")) zipGuNM_tmp2 = zipGuNM_tmp2.Substring(0, zipGuNM_tmp2.Length - 1);
 
-                        strZip = "select count(zipcode) from " + Program.tbl["ZIP_OLD"] + " where        left(sido, " + zipSiNM.Length + ")='" + zipSiNM.Replace("'", "`") + "' and        left(dong, " + zipGuNM_tmp2.Length + ")='" + zipEdNM.Replace("'", "`") + "'";
+                        strZip = "select count(zipcode) from " + Program.tbl["ZIP_OLD"] + " where        left(sido, " + zipSiNM.Length + ")='" + zipSiNM.Replace("'", "`") + "' and        left(dong, " + zipGuNM_tmp2.Length + ")='" + zipGuNM_tmp2.Replace("'", "`") + "'";
                         intExist = (int)cu.nlz(db.getScalarResult(strZip));
                         if (intExist > 0)
                         {
