@@ -121,15 +121,15 @@ namespace jalbevio {
                 txtMemo2.Text = cl.memo2;
 
                 if(!cl.meterImg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.meterImg + ".jpg"))
-                    pic1.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.meterImg + ".jpg"));
+                    pic1.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Program.dataPath + "\\img\\" + cl.meterImg + ".jpg")));
                 if(!cl.modemImg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.modemImg + ".jpg"))
-                    pic2.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.modemImg + ".jpg"));
+                    pic2.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Program.dataPath + "\\img\\" + cl.modemImg + ".jpg")));
                 if(!cl.powerimg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.powerimg + ".jpg"))
-                    pic3.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.powerimg + ".jpg"));
+                    pic3.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Program.dataPath + "\\img\\" + cl.powerimg + ".jpg")));
                 else if(!cl.cModemNo.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.cModemNo + ".jpg"))
-                    pic3.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.cModemNo + ".jpg"));
+                    pic3.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Program.dataPath + "\\img\\" + cl.cModemNo + ".jpg")));
                 if(!cl.etcimg.Equals("") && System.IO.File.Exists(Program.dataPath + "\\img\\" + cl.etcimg + ".jpg"))
-                    pic4.Image = Image.FromStream(System.IO.File.OpenRead(Program.dataPath + "\\img\\" + cl.etcimg + ".jpg"));
+                    pic4.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Program.dataPath + "\\img\\" + cl.etcimg + ".jpg")));
             }
         }
 
@@ -146,7 +146,7 @@ namespace jalbevio {
                 pic1.Left = 609;
                 pic1.Top = 73;
                 pic1.Width = 217;
-                pic1.Height = 192;
+                pic1.Height = 122;
                 pic1.BringToFront();
             }
         }
@@ -162,9 +162,9 @@ namespace jalbevio {
             } else {
                 WindowState = FormWindowState.Normal;
                 pic2.Left = 609;
-                pic2.Top = 295;
+                pic2.Top = 223;
                 pic2.Width = 217;
-                pic2.Height = 192;
+                pic2.Height = 122;
                 pic2.BringToFront();
             }
         }
