@@ -150,7 +150,7 @@ namespace jalbevio
                         string dsql = "insert into dept (dept_code, dept1, dept2) values (@p1, @p2, @p3)";
                         try
                         {
-                            cmd = new OdbcCommand(dsql);
+                            cmd = new OdbcCommand(dsql, conn);
                             cmd.Transaction = tran;
                             cmd.Parameters.Add(new OdbcParameter("@p1", cu.nlb(rdr2[0])));
                             cmd.Parameters.Add(new OdbcParameter("@p2", cu.nlb(rdr2[1])));
