@@ -1065,11 +1065,11 @@ namespace jalbevio
                 start.RedirectStandardError = true;
                 p.StartInfo = start;
                 p.Start();
-                p.StandardInput.Write("cd " + Program.dbPath + System.Environment.NewLine);
+                p.StandardInput.Write("cd /d " + Program.dbPath + System.Environment.NewLine);
                 p.StandardInput.Write(cmd + System.Environment.NewLine);
                 p.StandardInput.Close();
                 p.StandardOutput.ReadToEnd();
-                string reString = p.StandardError.ReadToEnd();
+                string reString = System.Text.RegularExpressions.Regex.Replace(p.StandardError.ReadToEnd(), ".*Using a password on the command line interface can be insecure.*\\r?\\n?", "");
                 p.WaitForExit();
                 p.Close();
                 if (!reString.Equals(""))
@@ -1168,7 +1168,7 @@ namespace jalbevio
                 lists.Add(cu.nlb(dr[0]));
             }
             cboSourceTable.DataSource = lists;
-            cboDropTable.DataSource = lists;
+            cboDropTable.DataSource = new List<string>(lists);
         }
 
         private void frmDatabase_FormClosing(object sender, FormClosingEventArgs e)
@@ -2479,6 +2479,7 @@ namespace jalbevio
             this.cboDropTable.Size = new Size(147, 25);
             this.cboDropTable.TabIndex = 89;
             this.cboDropTable.SelectedIndexChanged += new EventHandler(this.cboDropTable_SelectedIndexChanged);
+            this.cboDropTable.TextChanged += new EventHandler(this.cboDropTable_SelectedIndexChanged);
             // 
             // label22
             // 
