@@ -325,7 +325,7 @@ namespace jalbevio
                                                             {
                                                                 if (cu.cmp(tabsplit[1], "DCU"))
                                                                 {
-                                                                    query = "UPDATE ZENVITEC_DCU SET USEYN='N' WHERE POLENO='" + tabsplit[9].Replace("'", "") + "' AND DCUID='" + tabsplit[11].Replace("'", "") + "' AND REGDATE<='" + tabsplit[27 + cutparam].Replace("'", "") + "' AND USEYN='Y'";
+                                                                    query = "UPDATE ZENVITEC_DCU SET USEYN='N' WHERE POLENO='" + tabsplit[6].Replace("'", "") + "' AND EQUIPID='" + (!cu.cmp(tabsplit[11], "") ? tabsplit[6] + tabsplit[11] : tabsplit[11]).Replace("'", "") + "' AND REGDATE<='" + tabsplit[59].Replace("'", "") + "' AND USEYN='Y'";
                                                                 }
                                                                 else
                                                                 {
@@ -414,24 +414,24 @@ namespace jalbevio
                                                             dcu.part8 = tabsplit[35];
                                                             dcu.part9 = tabsplit[36];
                                                             dcu.part10 = tabsplit[37];
-                                                            dcu.photo1 = Encoding.Default.GetBytes(tabsplit[38]).Length <= 100 ? tabsplit[38] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[38]), 0, 99);
-                                                            dcu.photo2 = Encoding.Default.GetBytes(tabsplit[39]).Length <= 100 ? tabsplit[39] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[39]), 0, 99);
-                                                            dcu.photo3 = Encoding.Default.GetBytes(tabsplit[40]).Length <= 100 ? tabsplit[40] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[40]), 0, 99);
-                                                            dcu.photo4 = Encoding.Default.GetBytes(tabsplit[41]).Length <= 100 ? tabsplit[41] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[41]), 0, 99);
-                                                            dcu.photo5 = Encoding.Default.GetBytes(tabsplit[42]).Length <= 100 ? tabsplit[42] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[42]), 0, 99);
-                                                            dcu.photo6 = Encoding.Default.GetBytes(tabsplit[43]).Length <= 100 ? tabsplit[43] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[43]), 0, 99);
-                                                            dcu.photo7 = Encoding.Default.GetBytes(tabsplit[44]).Length <= 100 ? tabsplit[44] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[44]), 0, 99);
-                                                            dcu.photo8 = Encoding.Default.GetBytes(tabsplit[45]).Length <= 100 ? tabsplit[45] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[45]), 0, 99);
-                                                            dcu.photo9 = Encoding.Default.GetBytes(tabsplit[46]).Length <= 100 ? tabsplit[46] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[46]), 0, 99);
-                                                            dcu.photo10 = Encoding.Default.GetBytes(tabsplit[47]).Length <= 100 ? tabsplit[47] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[47]), 0, 99);
-                                                            dcu.memo1 = Encoding.Default.GetBytes(tabsplit[48]).Length <= 100 ? tabsplit[48] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[48]), 0, 99);
-                                                            dcu.memo2 = Encoding.Default.GetBytes(tabsplit[49]).Length <= 100 ? tabsplit[49] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[49]), 0, 99);
-                                                            dcu.memo3 = Encoding.Default.GetBytes(tabsplit[50]).Length <= 100 ? tabsplit[50] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[50]), 0, 99);
-                                                            dcu.memo4 = Encoding.Default.GetBytes(tabsplit[51]).Length <= 100 ? tabsplit[51] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[51]), 0, 99);
+                                                            dcu.photo1 = Encoding.Default.GetBytes(tabsplit[38]).Length <= 100 ? tabsplit[38] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[38]), 0, 100);
+                                                            dcu.photo2 = Encoding.Default.GetBytes(tabsplit[39]).Length <= 100 ? tabsplit[39] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[39]), 0, 100);
+                                                            dcu.photo3 = Encoding.Default.GetBytes(tabsplit[40]).Length <= 100 ? tabsplit[40] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[40]), 0, 100);
+                                                            dcu.photo4 = Encoding.Default.GetBytes(tabsplit[41]).Length <= 100 ? tabsplit[41] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[41]), 0, 100);
+                                                            dcu.photo5 = Encoding.Default.GetBytes(tabsplit[42]).Length <= 100 ? tabsplit[42] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[42]), 0, 100);
+                                                            dcu.photo6 = Encoding.Default.GetBytes(tabsplit[43]).Length <= 100 ? tabsplit[43] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[43]), 0, 100);
+                                                            dcu.photo7 = Encoding.Default.GetBytes(tabsplit[44]).Length <= 100 ? tabsplit[44] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[44]), 0, 100);
+                                                            dcu.photo8 = Encoding.Default.GetBytes(tabsplit[45]).Length <= 100 ? tabsplit[45] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[45]), 0, 100);
+                                                            dcu.photo9 = Encoding.Default.GetBytes(tabsplit[46]).Length <= 100 ? tabsplit[46] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[46]), 0, 100);
+                                                            dcu.photo10 = Encoding.Default.GetBytes(tabsplit[47]).Length <= 100 ? tabsplit[47] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[47]), 0, 100);
+                                                            dcu.memo1 = Encoding.Default.GetBytes(tabsplit[48]).Length <= 100 ? tabsplit[48] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[48]), 0, 100);
+                                                            dcu.memo2 = Encoding.Default.GetBytes(tabsplit[49]).Length <= 100 ? tabsplit[49] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[49]), 0, 100);
+                                                            dcu.memo3 = Encoding.Default.GetBytes(tabsplit[50]).Length <= 100 ? tabsplit[50] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[50]), 0, 100);
+                                                            dcu.memo4 = Encoding.Default.GetBytes(tabsplit[51]).Length <= 100 ? tabsplit[51] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[51]), 0, 100);
                                                             dcu.memo5 = tabsplit[52];
-                                                            dcu.workers = Encoding.Default.GetBytes(tabsplit[53]).Length <= 100 ? tabsplit[53] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[53]), 0, 49);
-                                                            dcu.workersphoto1 = Encoding.Default.GetBytes(tabsplit[54]).Length <= 100 ? tabsplit[54] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[54]), 0, 99);
-                                                            dcu.workersphoto2 = Encoding.Default.GetBytes(tabsplit[55]).Length <= 100 ? tabsplit[55] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[55]), 0, 99);
+                                                            dcu.workers = Encoding.Default.GetBytes(tabsplit[53]).Length <= 100 ? tabsplit[53] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[53]), 0, 100);
+                                                            dcu.workersphoto1 = Encoding.Default.GetBytes(tabsplit[54]).Length <= 100 ? tabsplit[54] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[54]), 0, 100);
+                                                            dcu.workersphoto2 = Encoding.Default.GetBytes(tabsplit[55]).Length <= 100 ? tabsplit[55] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[55]), 0, 100);
                                                             dcu.geodata = tabsplit[56];
                                                             dcu.phoneno = tabsplit[57];
                                                             dcu.appr = tabsplit[58];
@@ -443,9 +443,9 @@ namespace jalbevio
                                                             {
                                                                 dcu.jobId = tabsplit[60];
                                                                 dcu.post = tabsplit[61];
-                                                                dcu.address = (Encoding.Default.GetBytes(tabsplit[62]).Length <= 200 ? tabsplit[62] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[62]), 0, 199)).Replace("'", "");
-                                                                dcu.roadAddress = (Encoding.Default.GetBytes(tabsplit[63]).Length <= 200 ? tabsplit[63] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[63]), 0, 199)).Replace("'", "");
-                                                                dcu.building = (Encoding.Default.GetBytes(tabsplit[64]).Length <= 100 ? tabsplit[64] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[64]), 0, 99)).Replace("'", "");
+                                                                dcu.address = (Encoding.Default.GetBytes(tabsplit[62]).Length <= 200 ? tabsplit[62] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[62]), 0, 200)).Replace("'", "");
+                                                                dcu.roadAddress = (Encoding.Default.GetBytes(tabsplit[63]).Length <= 200 ? tabsplit[63] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[63]), 0, 200)).Replace("'", "");
+                                                                dcu.building = (Encoding.Default.GetBytes(tabsplit[64]).Length <= 100 ? tabsplit[64] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[64]), 0, 100)).Replace("'", "");
                                                                 string img1 = tabsplit[65];
                                                                 string img2 = tabsplit[66];
                                                                 string img3 = tabsplit[67];
@@ -485,13 +485,13 @@ namespace jalbevio
                                                             col.eSeal = tabsplit[17];
                                                             col.lineLen = tabsplit[18];
                                                             col.lineType = tabsplit[19].Equals("IP-PLC") ? "IoT-PLC" : tabsplit[19];
-                                                            col.memo1 = (Encoding.Default.GetBytes(tabsplit[20]).Length <= 100 ? tabsplit[20] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[20]), 0, 99)).Replace("'", "");
-                                                            col.memo2 = (Encoding.Default.GetBytes(tabsplit[21]).Length <= 100 ? tabsplit[21] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[21]), 0, 99)).Replace("'", "");
+                                                            col.memo1 = (Encoding.Default.GetBytes(tabsplit[20]).Length <= 100 ? tabsplit[20] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[20]), 0, 100)).Replace("'", "");
+                                                            col.memo2 = (Encoding.Default.GetBytes(tabsplit[21]).Length <= 100 ? tabsplit[21] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[21]), 0, 100)).Replace("'", "");
                                                             col.reason = cutparam > 0 ? tabsplit[22] : "";
-                                                            col.geoData = tabsplit[22 + cutparam].Length > 50 ? tabsplit[22 + cutparam].Substring(0, 49) : tabsplit[22 + cutparam];
+                                                            col.geoData = tabsplit[22 + cutparam].Length > 50 ? tabsplit[22 + cutparam].Substring(0, 50) : tabsplit[22 + cutparam];
                                                             col.phoneNo = tabsplit[23 + cutparam];
-                                                            col.meterImg = (Encoding.Default.GetBytes(tabsplit[24 + cutparam]).Length <= 100 ? tabsplit[24 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[24 + cutparam]), 0, 99)).Replace("'", "");
-                                                            col.modemImg = (Encoding.Default.GetBytes(tabsplit[25 + cutparam]).Length <= 100 ? tabsplit[25 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[25 + cutparam]), 0, 99)).Replace("'", "");
+                                                            col.meterImg = (Encoding.Default.GetBytes(tabsplit[24 + cutparam]).Length <= 100 ? tabsplit[24 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[24 + cutparam]), 0, 100)).Replace("'", "");
+                                                            col.modemImg = (Encoding.Default.GetBytes(tabsplit[25 + cutparam]).Length <= 100 ? tabsplit[25 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[25 + cutparam]), 0, 100)).Replace("'", "");
                                                             col.appr = tabsplit[26 + cutparam];
                                                             col.regDate = tabsplit[27 + cutparam];
                                                             col.dup = dupflag ? "Y" : "N";
@@ -501,16 +501,16 @@ namespace jalbevio
                                                             {
                                                                 col.saveType = tabsplit[28 + cutparam];
                                                                 col.pole = tabsplit[29 + cutparam];
-                                                                col.dcu = (Encoding.Default.GetBytes(tabsplit[30 + cutparam]).Length <= 20 ? tabsplit[30 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[30 + cutparam]), 0, 19)).Replace("'", "");
-                                                                col.workFlow = (Encoding.Default.GetBytes(tabsplit[31 + cutparam]).Length <= 100 ? tabsplit[31 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[31 + cutparam]), 0, 99)).Replace("'", "");
-                                                                col.jobId = (Encoding.Default.GetBytes(tabsplit[32 + cutparam]).Length <= 20 ? tabsplit[32 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[32 + cutparam]), 0, 19)).Replace("'", "");
-                                                                col.worker = (Encoding.Default.GetBytes(tabsplit[33 + cutparam]).Length <= 50 ? tabsplit[33 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[33 + cutparam]), 0, 49)).Replace("'", "");
-                                                                col.powerimg = (Encoding.Default.GetBytes(tabsplit[34 + cutparam]).Length <= 100 ? tabsplit[34 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[34 + cutparam]), 0, 99)).Replace("'", "");
-                                                                col.etcimg = (Encoding.Default.GetBytes(tabsplit[35 + cutparam]).Length <= 100 ? tabsplit[35 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[35 + cutparam]), 0, 99)).Replace("'", "");
+                                                                col.dcu = (Encoding.Default.GetBytes(tabsplit[30 + cutparam]).Length <= 20 ? tabsplit[30 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[30 + cutparam]), 0, 20)).Replace("'", "");
+                                                                col.workFlow = (Encoding.Default.GetBytes(tabsplit[31 + cutparam]).Length <= 100 ? tabsplit[31 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[31 + cutparam]), 0, 100)).Replace("'", "");
+                                                                col.jobId = (Encoding.Default.GetBytes(tabsplit[32 + cutparam]).Length <= 20 ? tabsplit[32 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[32 + cutparam]), 0, 20)).Replace("'", "");
+                                                                col.worker = (Encoding.Default.GetBytes(tabsplit[33 + cutparam]).Length <= 50 ? tabsplit[33 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[33 + cutparam]), 0, 50)).Replace("'", "");
+                                                                col.powerimg = (Encoding.Default.GetBytes(tabsplit[34 + cutparam]).Length <= 100 ? tabsplit[34 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[34 + cutparam]), 0, 100)).Replace("'", "");
+                                                                col.etcimg = (Encoding.Default.GetBytes(tabsplit[35 + cutparam]).Length <= 100 ? tabsplit[35 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[35 + cutparam]), 0, 100)).Replace("'", "");
                                                                 col.post = tabsplit[36 + cutparam];
-                                                                col.address = (Encoding.Default.GetBytes(tabsplit[37 + cutparam]).Length <= 200 ? tabsplit[37 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[37 + cutparam]), 0, 199)).Replace("'", "");
-                                                                col.roadAddress = (Encoding.Default.GetBytes(tabsplit[38 + cutparam]).Length <= 200 ? tabsplit[38 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[38 + cutparam]), 0, 199)).Replace("'", "");
-                                                                col.building = (Encoding.Default.GetBytes(tabsplit[39 + cutparam]).Length <= 100 ? tabsplit[39 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[39 + cutparam]), 0, 99)).Replace("'", "");
+                                                                col.address = (Encoding.Default.GetBytes(tabsplit[37 + cutparam]).Length <= 200 ? tabsplit[37 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[37 + cutparam]), 0, 200)).Replace("'", "");
+                                                                col.roadAddress = (Encoding.Default.GetBytes(tabsplit[38 + cutparam]).Length <= 200 ? tabsplit[38 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[38 + cutparam]), 0, 200)).Replace("'", "");
+                                                                col.building = (Encoding.Default.GetBytes(tabsplit[39 + cutparam]).Length <= 100 ? tabsplit[39 + cutparam] : Encoding.Default.GetString(Encoding.Default.GetBytes(tabsplit[39 + cutparam]), 0, 100)).Replace("'", "");
                                                                 string img1 = tabsplit[40 + cutparam];
                                                                 string img2 = tabsplit[41 + cutparam];
                                                                 string img3 = tabsplit[42 + cutparam];
